@@ -1,0 +1,12 @@
+namespace MoreDNC
+{
+    /// <summary>
+    /// Holds no members; only its constructor exists.
+    /// </summary>
+    class AutoClass
+    {
+        public AutoClass()
+        {
+        }
+    }
+}

@@ -1,0 +1,988 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using System.Net.Sockets;
+using System.Windows.Forms;
+using System.Net;
+using System.IO;
+using System.Threading;
+
+namespace MoreDNC
+{
+    /// <summary>
+    /// Same FTP session flow as the other SockClass: connect, log in, binary mode, change folder,
+    /// data link, one command, QUIT.
+    /// </summary>
+    class SockClass
+    {
+        /// <summary>
+        /// 遠端控制傳輸過程bar事件宣告
+        /// </summary>
+        /// <param name="Sum">進度目前傳輸位置</param>
+        /// <param name="value">進度條目前的數值</param>
+        /// <param name="str">傳遞的字串內容</param>
+        /// <param name="mode">傳遞模式</param>
+        public delegate void StartXdncBar(long Sum, long value,byte[] str,bool mode);
+
+        /// <summary>
+        /// bar樣式
+        /// </summary>
+        /// <param name="mode">0:一般樣式 1:跑馬 2:Style為Continuous</param>
+        public delegate void xdncBarStyle(int mode);
+        //遠端控制傳輸過程事件
+        public event StartXdncBar StartXdncBar1;
+        public event xdncBarStyle xdncBarStyle1;
+
+        const string crlf = "\r\n";
+        private Socket Tcpsock = null;						//FTP Server控制連線通道
+		private TcpListener PortSock = null;				//等待FTP Server Data Connection之TcpListener
+		private Socket PASVSock = null;						//PASV模式建立Data Connection之Socket
+		private string PASV_ServerIP;						//FTP Server PASV模式使用的IP
+		private int PASV_ServerPORT;						//FTP Server PASV模式使用的PORT
+        /// <summary>
+        /// First active-mode port; it rises by one per PORT call and more on bind failures.
+        /// </summary>
+        private int PortNumValue = 10000;					//使用來PORT模式VIP TCPListener的埠號
+        private string client_filestr;						//client端檔案名稱(含路徑)
+		private string server_filestr;						//Server端檔案名稱(含路徑)
+
+        /// <summary>
+        /// Cancel flag read once per block; the loop resets it before it stops.
+        /// </summary>
+        public bool SetEnd = false;
+
+        private setNetWork thisNetWork;
+        #region public
+
+     
+        public string clientFile
+        {
+            set { client_filestr = value; }
+            get { return client_filestr ; }
+        }
+
+        public string servertFile
+        {
+            set { server_filestr = value; }
+            get { return server_filestr; }
+        }
+
+        public string NetWorkDir
+        {
+            get
+            {
+                return thisNetWork.PathDir;
+            }
+            set
+            {
+                thisNetWork.PathDir = value;
+            }
+        }
+
+        public SockClass(setNetWork Network)
+        {
+            thisNetWork = Network;
+        }
+
+        /// <summary>
+        /// 傳回指定目錄下之檔案名稱
+        /// </summary>
+        /// <param name="serverIP">Server IP</param>
+        /// <param name="serverPORT">Server Port</param>
+        public string List( string serverIP, int serverPORT)
+        {
+            string strlist = null;
+            try
+            {
+
+                // The data link for LIST is prepared inside connect through PORT or PASV.
+                if(connect(serverIP,serverPORT, clientFile) == 1)
+                {
+                if (checkErr(showMessage("LIST")) == 0)	//發出file list request command
+                    return null;
+                strlist = LISTReadData();				//傳回有關檔案文字描述
+                showMessage("QUIT");					//離開
+                Tcpsock.Shutdown(SocketShutdown.Both);
+                Tcpsock.Close();
+                return strlist;							//傳回有關檔案文字描述
+            }
+            return null;
+            }
+            catch (Exception ex)
+            {
+                // Exact match on localized text; on other languages this falls through to the
+                // general error box.
+                if (ex.Message == "無法連線，因為目標電腦拒絕連線。")
+                {
+                    MessageBox.Show(Program.Msgrm.GetString("連線失敗") + "...!", Program.Msgrm.GetString("訊息"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
+                else
+                {
+                    Msgbox.ErrMsgBox(ex);
+                }
+                return null;
+            }
+            finally
+            {
+                strlist = null;
+                GC.Collect();
+            }
+        }
+
+        /// <summary>
+        /// 釋放SockClass所有相關的資源
+        /// </summary>
+        public void Close()
+        {
+            try
+            {
+                PortSock = null;					//等待FTP Server Data Connection之TcpListener
+                PASVSock = null;					//PASV模式建立Data Connection之Socket
+                PortNumValue = 0;					//使用來PORT模式VIP TCPListener的埠號
+                PASV_ServerIP = null;				//FTP Server PASV模式使用的IP
+                PASV_ServerPORT = 0;				//FTP Server PASV模式使用的PORT
+                client_filestr = null;				//client端檔案名稱(含路徑)
+                server_filestr = null;				//Server端檔案名稱(含路徑)
+            }
+            catch (Exception)
+            {
+
+            }
+            finally
+            {
+                GC.Collect();
+            }
+        }
+
+        /// <summary>
+        /// 至 Server 端取檔
+        /// </summary>
+        public int ReceiveData(string serverIP, int serverPORT)							//server接受檔案
+        {
+                         
+            try
+            {
+                if (connect(serverIP, serverPORT, clientFile) == 1)
+                {
+                    
+                    // An empty server name falls back to the file name part of the local path.
+                    if (servertFile == null || servertFile == "")
+                    {
+                        if (checkErr(showMessage("RETR " + GetFileName())) == 0)	//發出傳檔指令
+                            return 0;
+                    }
+                    else
+                    {
+                        if (checkErr(showMessage("RETR " + servertFile)) == 0)	//發出傳檔指令
+                            return 0;
+                    }
+
+                    // On failure QUIT is never sent and the control socket is left open.
+                    if (retrReadData() == 0)	//傳檔
+						return 0;
+
+                    showMessage("QUIT");					//離開
+                    
+                    Tcpsock.Shutdown(SocketShutdown.Both);
+                    Tcpsock.Close();
+                    
+                    return 1;
+                }
+                return 0;
+            }
+            catch (Exception ex)
+            {
+                if (ex.Message == "無法連線，因為目標電腦拒絕連線。")
+                {
+                    MessageBox.Show(Program.Msgrm.GetString("與伺服器連線失敗導致無法傳輸成功") + "...!", Program.Msgrm.GetString("訊息"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
+                else
+                {
+                    Msgbox.ErrMsgBox(ex);
+                }
+                return 0;
+            }
+            finally
+            {
+                GC.Collect();
+            }
+        }
+
+        /// <summary>
+        /// Local端送檔至Server
+        /// </summary>
+        public int SendData(string serverIP, int serverPORT)							//傳送檔案
+        {
+            try
+            {
+                if (connect(serverIP, serverPORT, clientFile) == 1)
+                {
+                    if (servertFile == null || servertFile == "")
+                    {
+                        if (checkErr(showMessage("STOR " + GetFileName())) == 0)	//STOR指令
+                            return 0;
+                    }
+                    else
+                    {
+                        if (checkErr(showMessage("STOR " + servertFile)) == 0)	//STOR指令
+                            return 0;
+                    }
+
+                    if (storSendData() == 0)	//傳送
+						return 0;
+
+                    showMessage("QUIT");					//離開
+                   
+                    Tcpsock.Shutdown(SocketShutdown.Both);
+                    Tcpsock.Close();
+                    return 1;
+                }
+                return 0;
+            }
+            catch (Exception ex)
+            {
+                if (ex.Message == "無法連線，因為目標電腦拒絕連線。")
+                {
+                    MessageBox.Show(Program.Msgrm.GetString("與伺服器連線失敗導致無法傳輸成功") + "...!", Program.Msgrm.GetString("訊息"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
+                else
+                {
+                    Msgbox.ErrMsgBox(ex);
+                }
+                return 0;
+            }
+            finally
+            {
+                GC.Collect();
+            }
+        }
+
+        #endregion 
+
+        #region private
+
+        /// <summary>
+        /// 連線至Server
+        /// </summary>
+        private int connect(string serverIP, int serverPORT, string filepath)
+        {
+
+            int time = 0;
+            string connectIP = null;
+            
+            try
+            {
+                if (Tcpsock == null)
+                {
+                    Tcpsock = new System.Net.Sockets.Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+                }
+                    Tcpsock.Connect(serverIP, serverPORT);
+                    // The condition holds until both connected and over 1000 passes, so a fast
+                    // connection still loops 1001 times.
+                    do
+                    {
+                        Application.DoEvents();
+                        time++;
+                    } while ((Tcpsock.Connected == false) || (time <= 1000));
+
+
+                    if (Tcpsock.Connected)
+                    {
+                        // Drains the greeting before USER so replies stay in step with commands.
+                        GetMessage();
+
+                        // anonymous and guest log in without PASS, ignoring case.
+                        if (thisNetWork.UserName.ToLower() == "anonymous" || thisNetWork.UserName.ToLower() == "guest")	//匿名登入
+                        {
+                            if (checkErr(showMessage("USER " + thisNetWork.UserName)) == 0) //表示Username錯誤
+                                return 0;
+                        }
+                        else
+                        {
+                            if (checkErr(showMessage("USER " + thisNetWork.UserName)) == 0)		//表示Username錯誤
+                                return 0;
+                            if (checkErr(showMessage("PASS " + thisNetWork.UserPass)) == 0)		//表示密碼錯誤
+                                return 0;
+                        }
+
+                        if (checkErr(showMessage("TYPE I")) == 0)			//二進位型態傳輸
+                            return 0;
+                        // Stops only when both CWD and PWD fail; a failed CWD alone continues in
+                        // the login folder.
+                        if ((checkErr(showMessage("CWD " + thisNetWork.PathDir)) == 0) && (checkErr(showMessage("PWD")) == 0))	//進入該指定目錄
+                            return 0;
+                        if (thisNetWork.Mode.ToUpper() == "PORT")
+                        {
+                            if (checkErr(showMessage("PORT " + PORT())) == 0)
+                                return 0;
+                        }
+                        else if (thisNetWork.Mode.ToUpper() == "PASV")
+                        {
+                            connectIP = showMessage("PASV");
+                            if (checkErr(connectIP) == 0)
+                                return 0;
+
+                            // Case-sensitive, unlike the branch test; lower-case "pasv" sends PASV
+                            // without opening the data socket.
+                            if (thisNetWork.Mode == "PASV")
+                                PASV(connectIP);
+                        }
+
+                    }
+                    else
+                    {
+
+                        return 0;
+
+                    }
+                return 1;
+            }
+            catch (Exception ex)
+            {
+                if (ex.Message == "無法連線，因為目標電腦拒絕連線。")
+                {
+                    MessageBox.Show(Program.Msgrm.GetString("與伺服器連線失敗導致無法成功執行") + "...!", Program.Msgrm.GetString("訊息"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
+                else if(ex.Message.IndexOf("連線失敗")!=0)
+                {
+                    MessageBox.Show(Program.Msgrm.GetString("與伺服器連線失敗導致無法成功執行") + "...!", Program.Msgrm.GetString("訊息"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
+                else
+                {
+                    Msgbox.ErrMsgBox(ex);
+                }
+                return 0;
+            }
+            finally
+            {
+                GC.Collect();
+            }
+
+        }
+
+        /// <summary>
+        /// Local端資料傳送至Server
+        /// </summary>
+        private int storSendData()
+        {
+            byte[] ReadByteBlock = null;	//Local讀出的檔案資料
+            short theValue = 0;				//bar的目前值
+            BinaryReader sockR = null;		//Local讀出的檔案資料
+            Socket DataSocket = null;		//傳送資料用的Data connection
+            long sum = 0;					//傳輸位置
+
+            try
+            {
+                DataSocket = GetDataConnection();		//取得Data connection之Socket通道
+                sockR = GetStreamR(clientFile);			//讀出Local欲傳送檔案之檔名之FileStream
+                
+                if ((sockR != null) && (DataSocket != null))
+                {
+                    int read = 1;
+                    // A zero-byte read ends the loop after a final empty Send.
+                    while (read > 0)
+                    {
+
+                        if (SetEnd)
+                        {
+                            SetEnd = false;
+                            break;
+                        }
+                        
+                        //讀取
+                        ReadByteBlock = new byte[8192];
+                        read = sockR.Read(ReadByteBlock, 0, ReadByteBlock.Length);
+
+                        //傳送
+                      
+                        DataSocket.Send(ReadByteBlock, read, SocketFlags.None);
+
+                        sum += read;
+                        
+                        // Progress goes out on every fourth block after the first three.
+                        if (theValue > 2)
+                        {
+                            StartXdncBar1(sum, sockR.BaseStream.Length, ReadByteBlock, false);
+                            theValue = 0;
+                        }
+                        theValue++;
+
+                        ReadByteBlock = null;
+                      
+                    }//while
+
+                    // ReadByteBlock is null at this point, so the last event passes a null buffer.
+                    StartXdncBar1(sum, sockR.BaseStream.Length,ReadByteBlock, false);
+                    
+                    if (thisNetWork.Mode == "PORT")
+                    {
+                        DataSocket.Shutdown(SocketShutdown.Both);
+                        DataSocket.Close();
+                    }
+                    else
+                    {
+                        DataSocket.Shutdown(SocketShutdown.Both);
+                        DataSocket.Close();
+                    }
+                    sockR.Close();
+                   
+                }
+                // The server sends its completion reply only after the data link closes.
+                return checkErr(GetMessage());	//傳送檔案完成，引發接收
+            }
+            catch (Exception ex)
+            {
+                sockR = null;
+                DataSocket = null;
+                Msgbox.ErrMsgBox(ex);
+                return 0;
+            }
+            finally
+            {
+                sockR = null;
+                DataSocket = null;
+                GC.Collect();
+            }
+        }
+
+
+        /// <summary>
+        /// Server端資料傳送回Local
+        /// </summary>
+        private int retrReadData()
+        {
+            short theValue = 0;				//bar的目前值
+            byte[] RecByteBlock = null;		//Server傳送回來的檔案資料
+            Thread theThread = null;		//目前的執行緒
+
+            BinaryWriter theStream = null;	//寫入Local端檔案
+            Socket DataSocket = null;		//接受資料用的Data connection
+            long sum = 0;					//已讀入陣列長度
+            int iStatus = 0;
+            try
+            {
+                DataSocket = GetDataConnection();	//取得Data connection之Socket通道
+                //以下為鎖定此function或method在同一時間只會有某一執行緒存取的技術
+                theThread = Thread.CurrentThread;
+                // Locks the current thread object, which stops only same-thread re-entry.
+                lock (theThread)
+                {
+                    theStream = GetStreamW(clientFile);	//輸出寫出方式
+                    // Continuous bar style; the download size is unknown, so sum is passed as both
+                    // position and total.
+                    xdncBarStyle1(2);
+                    if ((theStream != null) && (DataSocket != null))
+                    {
+                        int read = 1;
+                        while (read > 0)
+                        {
+
+                            if (SetEnd)
+                            {
+                                SetEnd = false;
+                                break;
+                            }
+                            RecByteBlock = new byte[8192];
+                            // A return of 0 means the server closed the link and ends the loop.
+                            read = DataSocket.Receive(RecByteBlock);
+                            sum += read;
+                            theStream.Write(RecByteBlock, 0, read);	//儲存至檔案
+                            if (theValue >= 2)
+                            {
+                                StartXdncBar1(sum, sum, RecByteBlock, true);	//更新進度
+                                theValue = 0;
+                            }
+                            theValue++;
+                        } //while
+
+                        StartXdncBar1(sum, sum,RecByteBlock, true);
+                        if (thisNetWork.Mode == "PORT")
+                        {
+                            // Only the listener stops in PORT mode; the accepted data socket is
+                            // not closed.
+                            PortSock.Stop();
+                        }
+                        else
+                        {
+                            DataSocket.Shutdown(SocketShutdown.Both);
+                            DataSocket.Close();
+                        }
+                        theStream.Close();
+                    }
+                    xdncBarStyle1(0);
+                    iStatus = checkErr(GetMessage());
+                   
+                   
+                }
+                 return iStatus;
+            }
+            catch (Exception ex)
+            {
+                theThread = null;
+                theStream = null;
+                DataSocket = null;
+                Msgbox.ErrMsgBox(ex);
+                return 0;
+            }
+            finally
+            {
+                theThread = null;
+                theStream = null;
+                DataSocket = null;
+                GC.Collect();
+            }
+        }
+
+        /// <summary>
+        /// 讀取 Server送回的檔案資訊
+        /// </summary>
+        private string LISTReadData()
+        {
+            Socket DataSocket = null;	//Data connection
+            string sum = null;			//資料字串
+            string tempbuf = null;		//暫時讀取字元
+            try
+            {
+                	//取得Data connection之Socket通道
+                DataSocket = GetDataConnection();
+                if(DataSocket != null)
+				{
+					int read=1;
+					// Collects until the server closes; ANSI decoding per block may split
+					// multibyte characters.
+					while(read>0)
+					{
+						//接收
+						byte [] ReadByteBlock= new byte[10000];
+						read=DataSocket.Receive(ReadByteBlock);
+						
+						//轉成文字字串
+						tempbuf= System.Text.Encoding.Default.GetString(ReadByteBlock,0,read);
+						sum+= tempbuf;
+						ReadByteBlock = null;
+					}//while
+				}//if(DataSocket != null)
+
+                GetMessage();
+
+                if (thisNetWork.Mode == "PORT")
+                {
+                    PortSock.Stop();
+                }
+                else
+                {
+                    DataSocket.Shutdown(SocketShutdown.Both);
+                    DataSocket.Close();
+                }
+                return sum;
+            }
+            catch (Exception ex)
+            {
+                DataSocket = null;
+                sum = null;
+                tempbuf = null;
+                Msgbox.ErrMsgBox(ex);
+                return null;
+            }
+            finally
+            {
+                DataSocket = null;
+                sum = null;
+                tempbuf = null;
+                GC.Collect();
+            }
+        }
+
+        /// <summary>
+        /// 對 Server 端下 Port Command
+        /// </summary>
+        private string PORT()
+        {
+            int p1, p2;						//客戶端IP地址和埠號從過程代碼到一個32位整數
+            bool IsHave = false;			//紀錄程式是否已準備好
+            string thePortString = null;	//傳回PORT Command將用到的IP與Port
+
+            string Port = null;				//處理過後的IP與Port
+            try
+            {
+                // Binds the first free port from PortNumValue upward; the loop is left only by
+                // break.
+                while (IsHave == false)
+                {
+                    try
+                    {
+                        PortSock = new TcpListener(IPAddress.Any, PortNumValue);
+                        PortSock.Start();
+                        break;
+                    }
+                    catch (Exception)
+                    {
+                        PortNumValue++;
+                        IsHave = false;
+                    }
+
+                }
+                // Port split into high and low byte: 10000 becomes 39,16 (39*256+16).
+                p1 = PortNumValue / 256;
+                p2 = PortNumValue % 256;
+                PortNumValue++;
+                // The control link's local address is sent so the server dials back to the same
+                // interface.
+                Port = ((IPEndPoint)Tcpsock.LocalEndPoint).Address.ToString() + "," +
+                         (p1.ToString()) + "," +
+                         (p2.ToString());
+              
+                Port = Port.Replace(".", ",");
+                thePortString = Port;							//傳回PORT Command將用到的IP與Port
+                return thePortString;
+            }
+            catch (Exception ex)
+            {
+                Msgbox.ErrMsgBox(ex);
+                return null;
+            }
+            finally
+            {
+                Port = null;
+                GC.Collect();
+            }
+        }
+
+        /// <summary>
+        /// 對 Server 端下 Passive Command
+        /// </summary>
+        /// <param name="str">從Server傳回IP與Port的字串</param>
+        private void PASV(string str)
+        {
+            string matchStr;	//切割出來的PASV模式IP與Port字串
+            string[] temp;		//暫存儲存PASV模式IP與Port
+            try
+            {
+                // Takes the six numbers inside the brackets of the PASV reply.
+                matchStr = str.Substring(str.IndexOf('(') + 1, str.IndexOf(')') - str.IndexOf('(') - 1);
+                temp = matchStr.Split(',');
+                PASV_ServerIP = temp[0] + "." + temp[1] + "." + temp[2] + "." + temp[3];	//將IP轉碼成192.1.11.1型態
+                // Port = p1*256+p2; values 39 and 16 give 10000.
+                PASV_ServerPORT = int.Parse(temp[4].ToString()) * 256 + int.Parse(temp[5]);	//將Port轉碼成Dec型態
+
+                // The data socket is connected here, before RETR, STOR or LIST.
+                GetDataConnection();	//針對 PASV Mode 做 Data Connection 的 Socket 取得
+            }
+            catch (Exception ex)
+            {
+                Msgbox.ErrMsgBox(ex);
+            }
+            finally
+            {
+                matchStr = null;
+                temp = null;
+                GC.Collect();
+            }
+        }
+
+        /// <summary>
+        /// 取得Data connection之Soket通道
+        /// </summary>
+        private Socket GetDataConnection()
+        {
+            Socket DataSocket = null;		//Data connection
+            try
+            {
+                if (thisNetWork.Mode.ToUpper() == "PASV")
+                {
+                    if (PASVSock == null)
+                    {
+                            PASVSock = new System.Net.Sockets.Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+                    }
+
+                    if (PASVSock.Connected == false)
+                    {
+                        PASVSock.Connect(PASV_ServerIP, PASV_ServerPORT);
+                        // Waits with no limit for the connection.
+                        do
+                        {
+                            Application.DoEvents();
+                        } while (PASVSock.Connected == false);
+                    }
+                    DataSocket = PASVSock;
+
+                    return DataSocket;					//傳回Data connection通道
+                }
+                else if (thisNetWork.Mode.ToUpper() == "PORT")
+                {
+                    // Blocks until the server connects back, which happens only after the transfer
+                    // command.
+                    DataSocket = PortSock.AcceptSocket();	//將Data connection接收
+                    return DataSocket;					//傳回Data connection通道
+                }
+
+                return null;
+            }
+            catch (Exception ex)
+            {
+                Msgbox.ErrMsgBox(ex);
+                DataSocket = null;
+                return null;
+            }
+            finally
+            {
+                DataSocket = null;
+                GC.Collect();
+            }
+        }
+
+        /// <summary>
+        /// 顯示訊息
+        /// </summary>
+        /// <param name="msg">欲傳送Server端的Command的字串</param>
+        private string showMessage(string msg)
+        {
+            Thread theThread = null;	//目前的執行緒
+            byte[] theMessage = null;	//轉成Byte陣列後FTP Command
+
+            try
+            {
+                //以下為鎖定此function或method在同一時間只會有某一執行緒存取的技術
+                theThread = Thread.CurrentThread;
+                lock (theThread)
+                {
+                    theMessage = System.Text.Encoding.Default.GetBytes(msg + crlf);	//將XX command轉成Byte陣列
+                    Tcpsock.Send(theMessage, 0, theMessage.Length, SocketFlags.None);	//傳送出去
+                }
+                Application.DoEvents();
+                string s = GetMessage();	//讀取Server傳回來的資訊
+              
+                return s;
+            }
+            catch (Exception ex)
+            {
+                Msgbox.ErrMsgBox(ex);
+                return null;
+            }
+            finally
+            {
+                theMessage = null;
+                theThread = null;
+                GC.Collect();
+            }
+        }
+
+        /// <summary>
+        /// 取得Server回傳訊息
+        /// </summary>
+        private string GetMessage()
+        {
+            Thread theThread = null;						//目前的執行緒
+            string returnMsg = "";							//與控制通道相關的資訊
+            int read = 1;											//讀取int緩衝器
+
+            //檢查是否可以讀取
+            int testLoop = 0;
+            int testDelay = 0;
+
+            try
+            {
+                // 加入100次判斷是否等待回應以避免Server端回應超過1鎖
+                for (int q = 0; q <= 100; q++)
+                {
+                    Thread.Sleep(1);
+                    Application.DoEvents();
+                    if (Tcpsock.Available != 0)
+                    {
+                        break;
+                    }
+                }
+
+                //以下為鎖定此function或method在同一時間只會有某一執行緒存取的技術
+                theThread = Thread.CurrentThread;
+                lock (theThread)
+                {
+
+                    //Wait
+                    while (Tcpsock.Available == 0)
+                    {
+                        testLoop++;
+                        testDelay++;
+                        if (testDelay >= 10)
+                        {
+                            testDelay = 0;
+                            Application.DoEvents();
+                        }
+
+                        if (testLoop > 6600)
+                            break;
+                    }//while
+
+
+                    // Reads only bytes already present; a reply arriving in pieces may be cut
+                    // short.
+                    while (Tcpsock.Available != 0)
+                    {
+
+                        //讀取
+                        byte[] ReadByteBlock = new byte[100];
+                        read = Tcpsock.Receive(ReadByteBlock);
+                        returnMsg += System.Text.Encoding.Default.GetString(ReadByteBlock, 0, read);
+                        ReadByteBlock = null;
+                    }//while
+                }
+                Thread.Sleep(50);
+
+                return returnMsg;
+            }
+            catch (Exception ex)
+            {
+                Msgbox.ErrMsgBox(ex);
+                return null;
+            }
+            finally
+            {
+                returnMsg = null;
+                theThread = null;
+                GC.Collect();
+            }
+        }
+
+        /// <summary>
+        /// 檢查是否Server回應ERROR
+        /// </summary>
+        /// <param name="str">FTP Server回應的訊息</param>
+        /// <returns>無Error則回傳1，有Error則回傳0</returns>
+        private int checkErr(string str)
+        {
+            try
+            {
+                if (str != null && str != "")
+                {
+                    // Error when the first character is 4 or 5; null or empty also counts as an
+                    // error.
+                    if (str.Substring(0, 1) == "4" || str.Substring(0, 1) == "5")
+                        return 0;
+                    else
+                        return 1;
+                }
+                else
+                    return 0;
+            }
+            catch (Exception ex)
+            {
+                Msgbox.ErrMsgBox(ex);
+                return 0;
+            }
+            finally
+            {
+                GC.Collect();
+            }
+        }
+
+        /// <summary>
+        ///讀出本機檔案系統準備進行下送動作	
+        /// </summary>
+        /// <param name="pathstr">專案檔名</param>
+        /// <returns>指向指定檔案BinaryReader 型態</returns>
+        private BinaryReader GetStreamR(string pathstr)
+        {
+            BinaryReader br = null;
+            FileStream fs = null;
+
+            try
+            {
+                // A folder path yields null, so nothing is sent but the reply is still read.
+                if (!System.IO.Directory.Exists(pathstr.Replace(crlf, "")))
+                {
+                    fs = new FileStream(pathstr, FileMode.Open, FileAccess.Read);	//指定路徑唯讀
+                    br = new BinaryReader(fs);
+
+                    return br;
+                }
+                return null;
+            }
+            catch (Exception ex)
+            {
+                Msgbox.ErrMsgBox(ex);
+                return null;
+            }
+            finally
+            {
+                GC.Collect();
+            }
+        }
+
+        /// <summary>
+        /// 寫至Local端檔案系統上
+        /// </summary>
+        /// <param name="pathstr">專案檔名</param>
+        /// <returns>寄入指定檔案之BinaryWriter型態</returns>
+        private BinaryWriter GetStreamW(string pathstr)
+        {
+
+            try
+            {
+                BinaryWriter bw = null;
+                FileStream fs = null;
+
+                // FileMode.Create overwrites any existing local file.
+                fs = new FileStream(pathstr, FileMode.Create, FileAccess.Write);
+                bw = new BinaryWriter(fs);
+
+                return bw;
+            }
+            catch (Exception ex)
+            {
+                Msgbox.ErrMsgBox(ex);
+                return null;
+            }
+            finally
+            {
+                GC.Collect();
+            }
+        }
+
+        /// <summary>
+        /// 取得檔名
+        /// </summary>
+        private string GetFileName()
+        {
+            int i = 0;					//計數器
+            string[] filestr = null;	//切割路徑字串
+            string tempstr = null;		//暫存檔名
+
+            try
+            {
+
+                if (client_filestr != null)
+                {
+                    filestr = clientFile.ToString().Split('\\');	//用\割開路徑字串
+                    i = filestr.Length - 1;
+
+                    // Skips empty trailing parts so "a\b\" gives "b".
+                    for (; i >= 0; i--)
+                    {
+                        if (filestr[i] != "")
+                        {
+                            tempstr = filestr[i];
+                            break;
+                        }
+                    }//for
+                }//if(client_filestr != null)
+
+                return tempstr;
+            }
+            catch (Exception ex)
+            {
+                filestr = null;
+                tempstr = null;
+                Msgbox.ErrMsgBox(ex);
+                return null;
+            }
+            finally
+            {
+                filestr = null;
+                tempstr = null;
+                GC.Collect();
+            }
+        }
+
+        #endregion
+    }
+}
