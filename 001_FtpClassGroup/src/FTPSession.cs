@@ -925,7 +925,7 @@ namespace FtpClassGroup
 						'\\'
 					}).Length <= 2)
 					{
-						text = Strings.Mid(this.currentPath2, 1, 1) + ":" + ftpPath;
+						text = Path.GetPathRoot(this.currentPath2).TrimEnd('\\', '/') + ftpPath;
 					}
 					else
 					{
@@ -939,7 +939,7 @@ namespace FtpClassGroup
 				}
 				else
 				{
-					text = (this.currentPath.ToUpper().Replace(ftpPath.ToUpper(), "") + "\\" + ftpPath).Replace("\\\\", "\\");
+					text = (this.currentPath.Replace(ftpPath, "") + "\\" + ftpPath).Replace("\\\\", "\\");
 				}
 				if (!text.EndsWith("\\"))
 				{
@@ -1028,7 +1028,7 @@ namespace FtpClassGroup
 				}
 				else
 				{
-					text = (this.currentPath.ToUpper().Replace(ftpPath.ToUpper(), "") + "\\" + ftpPath).Replace("\\\\", "\\");
+					text = (this.currentPath.Replace(ftpPath, "") + "\\" + ftpPath).Replace("\\\\", "\\");
 				}
 				if (text.EndsWith("\\"))
 				{
@@ -1064,7 +1064,7 @@ namespace FtpClassGroup
 					{
 						this.showMessage("550 " + ftpPath + ": Access is denied.");
 					}
-					else if (Strings.InStr(text, ":", CompareMethod.Binary) != 0)
+					else if (Strings.InStr(text, ":", CompareMethod.Binary) != 0 || text.StartsWith("/") || text.StartsWith("\\"))
 					{
 						Directory.SetCurrentDirectory(text);
 						this.showMessage("250 CWD command successful. " + text);
@@ -1107,7 +1107,7 @@ namespace FtpClassGroup
 			string path = "";
 			try
 			{
-				path = this.GetDir(ftpPath);
+				path = this.GetDirFile(ftpPath);
 				Console.WriteLine("New Path: " + path);
 				DirectoryInfo directoryInfo = new DirectoryInfo(path);
 				if (directoryInfo.Attributes == FileAttributes.ReadOnly)
@@ -1142,7 +1142,7 @@ namespace FtpClassGroup
 			string text = "";
 			try
 			{
-				text = this.GetDir(ftpPath);
+				text = this.GetDirFile(ftpPath);
 				if (this.MessageStrEvent != null)
 				{
 					this.MessageStrEvent("伺服端\u000B" + Module1.Return_IP((IPEndPoint)this.clientSocket.RemoteEndPoint) + "\u000BDelete File: " + text);
@@ -1324,13 +1324,13 @@ namespace FtpClassGroup
 							text3 = Strings.Format(fileInfo.LastWriteTime, "MM-dd-yy  hh:mm") + "AM";
 						}
 						string text4 = fileInfo.Length.ToString();
-						string text5 = fileName.Substring(checked(fileName.LastIndexOf("\\") + 1));
+						string text5 = Path.GetFileName(fileName);
 						string text6 = new string(' ', checked(21 - text4.Length));
 						text = text + text3 + text6 + text4 + " " + text5 + "\r\n";
 					}
 					else
 					{
-						string text5 = fileName.Substring(checked(fileName.LastIndexOf("\\") + 1));
+						string text5 = Path.GetFileName(fileName);
 						text = text + text5 + "\r\n";
 					}
 				}
@@ -1355,12 +1355,12 @@ namespace FtpClassGroup
 						{
 							text3 = Strings.Format(directoryInfo.LastWriteTime, "MM-dd-yy  hh:mm") + "AM";
 						}
-						string text5 = path.Substring(checked(path.LastIndexOf("\\") + 1));
+						string text5 = Path.GetFileName(path);
 						text = text + text3 + "       <DIR>          " + text5 + "\r\n";
 					}
 					else
 					{
-						string text5 = path.Substring(checked(path.LastIndexOf("\\") + 1));
+						string text5 = Path.GetFileName(path);
 						text = text + text5 + "\r\n";
 					}
 				}
@@ -1400,7 +1400,7 @@ namespace FtpClassGroup
 					text2 = text2.Replace("十月", "Oct");
 					str = "-rwx------   1 user     group    ";
 					string text3 = fileInfo.Length.ToString();
-					string text4 = fileName.Substring(checked(fileName.LastIndexOf("\\") + 1));
+					string text4 = Path.GetFileName(fileName);
 					String text5 = null;
 					if(text3.Length  > 8)
 					{
@@ -1442,7 +1442,7 @@ namespace FtpClassGroup
 					text2 = text2.Replace("九月", "Sep");
 					text2 = text2.Replace("十月", "Oct");
 					string text5 = new string(' ', 7);
-					string text4 = path.Substring(checked(path.LastIndexOf("\\") + 1));
+					string text4 = Path.GetFileName(path);
 					text = string.Concat(new string[]
 					{
 						text,

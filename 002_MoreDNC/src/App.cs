@@ -7,9 +7,7 @@ using System.Net.Sockets;
 using System.Threading;
 using System.Runtime.InteropServices;
 
-using ExpTreeLib;
 
-using Excel = Microsoft.Office.Interop.Excel;
 
 namespace MoreDNC
 {

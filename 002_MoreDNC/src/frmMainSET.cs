@@ -10,6 +10,7 @@ using System.Net;
 using System.Threading;
 using System.Collections.Generic;
 using FtpClassGroup;
+using LanGroup = static_LanGroup;
 
 using Microsoft.VisualBasic;
 

@@ -5,7 +5,6 @@ using System.IO;
 using System.Reflection;
 using System.Runtime.InteropServices;
 
-using Excel = Microsoft.Office.Interop.Excel;
 using System.Net;
 using System.Net.Sockets;
 using VB = Microsoft.VisualBasic;
@@ -91,7 +90,7 @@ public static class static_LanGroup
 
         get
         {
-            return Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase.ToString());
+            return Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
         }
     }
 
