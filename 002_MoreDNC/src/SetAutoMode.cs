@@ -1,0 +1,4 @@
+namespace MoreDNC
+{
+    public class SetAutoMode : System.Windows.Forms.Form { public string DncName; }
+}

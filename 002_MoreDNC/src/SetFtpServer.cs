@@ -1,0 +1,4 @@
+namespace MoreDNC
+{
+    public class SetFtpServer : System.Windows.Forms.Form { }
+}

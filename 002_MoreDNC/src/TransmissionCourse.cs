@@ -1,0 +1,4 @@
+namespace MoreDNC
+{
+    public class TransmissionCourse : System.Windows.Forms.Form { }
+}

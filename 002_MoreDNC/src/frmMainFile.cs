@@ -1,0 +1,4 @@
+namespace MoreDNC
+{
+    public class frmMainFile : System.Windows.Forms.Form { }
+}
