@@ -49,6 +49,21 @@ namespace MoreDNC
         private ToolStripButton toolStripButton7;
         private System.Windows.Forms.Button buttonNet;
         private ToolStripButton toolStripButton5;
+        private ToolStripButton toolStripButton3;
+        private ToolStripButton toolStripButton4;
+        private ToolStripButton toolStripButton6;
+        private ToolStripButton toolStripButton8;
+        private ToolStripButton toolStripButton9;
+        private ToolStripMenuItem toolStripMenuItem2;
+        private ToolStripDropDownButton toolStripDropDownButton1;
+        private ToolStripMenuItem toolStripMenuItem4;
+        private ToolStripMenuItem toolStripMenuItem6;
+        private ToolStripMenuItem 全部選取ToolStripMenuItem;
+        private ToolStripMenuItem 全部取消ToolStripMenuItem;
+        private ToolStripMenuItem 語系設定ToolStripMenuItem;
+        private ToolStripMenuItem 繁體中文ToolStripMenuItem1;
+        private ToolStripMenuItem 簡體中文ToolStripMenuItem1;
+        private ToolStripMenuItem englishToolStripMenuItem;
         private string GoFocusList;
         private bool FtpServerOpen = false;
         private TcpListener tcpListener;
@@ -80,6 +95,7 @@ namespace MoreDNC
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MoreDNC.frmMainSET));
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.button3 = new System.Windows.Forms.Button();
@@ -98,6 +114,20 @@ namespace MoreDNC
             this.toolStripButton2 = new System.Windows.Forms.ToolStripButton();
             this.toolStripButton5 = new System.Windows.Forms.ToolStripButton();
             this.toolStripButton7 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton3 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton4 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton6 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton8 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton9 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripDropDownButton1 = new System.Windows.Forms.ToolStripDropDownButton();
+            this.toolStripMenuItem4 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem6 = new System.Windows.Forms.ToolStripMenuItem();
+            this.全部選取ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.全部取消ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.語系設定ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.繁體中文ToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.簡體中文ToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.englishToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.toolStripStatusLabel1 = new System.Windows.Forms.ToolStripStatusLabel();
             this.contextMenuStrip1.SuspendLayout();
@@ -116,9 +146,10 @@ namespace MoreDNC
             this.contextMenuStrip1.ImageScalingSize = new System.Drawing.Size(18, 18);
             this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripMenuItem1,
+            this.toolStripMenuItem2,
             this.toolStripMenuItem3});
             this.contextMenuStrip1.Name = "contextMenuStrip1";
-            this.contextMenuStrip1.Size = new System.Drawing.Size(157, 52);
+            this.contextMenuStrip1.Size = new System.Drawing.Size(157, 76);
             // 
             // toolStripMenuItem1
             // 
@@ -128,6 +159,15 @@ namespace MoreDNC
             this.toolStripMenuItem1.Size = new System.Drawing.Size(156, 24);
             this.toolStripMenuItem1.Text = "參數設定";
             this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+            // 
+            // toolStripMenuItem2
+            // 
+            this.toolStripMenuItem2.Image = global::MoreDNC.Properties.Resources.設定;
+            this.toolStripMenuItem2.Name = "toolStripMenuItem2";
+            this.toolStripMenuItem2.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.A | System.Windows.Forms.Keys.Alt)));
+            this.toolStripMenuItem2.Size = new System.Drawing.Size(156, 24);
+            this.toolStripMenuItem2.Text = "自動模式設定";
+            this.toolStripMenuItem2.Click += new System.EventHandler(this.toolStripMenuItem2_Click);
             // 
             // toolStripMenuItem3
             // 
@@ -175,6 +215,8 @@ namespace MoreDNC
             this.comboBox1.Name = "comboBox1";
             this.comboBox1.Size = new System.Drawing.Size(181, 23);
             this.comboBox1.TabIndex = 0;
+            this.comboBox1.Leave += new System.EventHandler(this.comboBox1_Leave);
+            this.comboBox1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.comboBox1_KeyPress);
             // 
             // imageList1
             // 
@@ -204,7 +246,7 @@ namespace MoreDNC
             this.splitContainer1.Panel2.Controls.Add(this.groupBox3);
             this.splitContainer1.Panel2MinSize = 0;
             this.splitContainer1.Size = new System.Drawing.Size(574, 203);
-            this.splitContainer1.SplitterDistance = 198;
+            this.splitContainer1.SplitterDistance = 100;
             this.splitContainer1.SplitterWidth = 5;
             this.splitContainer1.TabIndex = 10;
             // 
@@ -255,6 +297,7 @@ namespace MoreDNC
             this.listView1.TabIndex = 1;
             this.listView1.UseCompatibleStateImageBehavior = false;
             this.listView1.SelectedIndexChanged += new System.EventHandler(this.listView1_SelectedIndexChanged);
+            this.listView1.Click += new System.EventHandler(this.listView1_Click);
             this.listView1.DoubleClick += new System.EventHandler(this.listView1_DoubleClick);
             // 
             // groupBox3
@@ -273,7 +316,6 @@ namespace MoreDNC
             this.groupBox3.TabIndex = 10;
             this.groupBox3.TabStop = false;
             this.groupBox3.Text = "網路 傳輸";
-            this.groupBox3.Visible = false;
             // 
             // buttonNet
             // 
@@ -313,7 +355,13 @@ namespace MoreDNC
             this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripButton1,
             this.toolStripButton2,
+            this.toolStripButton3,
+            this.toolStripButton4,
             this.toolStripButton5,
+            this.toolStripButton6,
+            this.toolStripButton8,
+            this.toolStripButton9,
+            this.toolStripDropDownButton1,
             this.toolStripButton7});
             this.toolStrip1.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.Table;
             this.toolStrip1.Location = new System.Drawing.Point(0, 0);
@@ -365,6 +413,135 @@ namespace MoreDNC
             this.toolStripButton7.ToolTipText = "離開設定介面";
             this.toolStripButton7.Click += new System.EventHandler(this.toolStripButton7_Click_1);
             // 
+            // toolStripButton3
+            // 
+            this.toolStripButton3.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton3.Image = global::MoreDNC.Properties.Resources.裝置;
+            this.toolStripButton3.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolStripButton3.Name = "toolStripButton3";
+            this.toolStripButton3.Size = new System.Drawing.Size(34, 34);
+            this.toolStripButton3.Text = "toolStripButton3";
+            this.toolStripButton3.ToolTipText = "開啟傳輸";
+            this.toolStripButton3.Click += new System.EventHandler(this.toolStripButton3_Click);
+            // 
+            // toolStripButton4
+            // 
+            this.toolStripButton4.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton4.Image = global::MoreDNC.Properties.Resources.中斷;
+            this.toolStripButton4.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolStripButton4.Name = "toolStripButton4";
+            this.toolStripButton4.Size = new System.Drawing.Size(34, 34);
+            this.toolStripButton4.Text = "toolStripButton4";
+            this.toolStripButton4.ToolTipText = "關閉傳輸";
+            this.toolStripButton4.Click += new System.EventHandler(this.toolStripButton4_Click);
+            // 
+            // toolStripButton6
+            // 
+            this.toolStripButton6.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton6.Image = global::MoreDNC.Properties.Resources.記錄全部座標;
+            this.toolStripButton6.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolStripButton6.Name = "toolStripButton6";
+            this.toolStripButton6.Size = new System.Drawing.Size(34, 34);
+            this.toolStripButton6.Text = "toolStripButton6";
+            this.toolStripButton6.ToolTipText = "記錄全部座標";
+            this.toolStripButton6.Click += new System.EventHandler(this.toolStripButton6_Click);
+            // 
+            // toolStripButton8
+            // 
+            this.toolStripButton8.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton8.Image = global::MoreDNC.Properties.Resources.資料查詢;
+            this.toolStripButton8.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolStripButton8.Name = "toolStripButton8";
+            this.toolStripButton8.Size = new System.Drawing.Size(34, 34);
+            this.toolStripButton8.Text = "toolStripButton8";
+            this.toolStripButton8.ToolTipText = "傳輸記錄";
+            this.toolStripButton8.Click += new System.EventHandler(this.toolStripButton8_Click);
+            // 
+            // toolStripButton9
+            // 
+            this.toolStripButton9.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton9.Image = global::MoreDNC.Properties.Resources.資料夾;
+            this.toolStripButton9.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolStripButton9.Name = "toolStripButton9";
+            this.toolStripButton9.Size = new System.Drawing.Size(34, 34);
+            this.toolStripButton9.Text = "toolStripButton9";
+            this.toolStripButton9.ToolTipText = "FTP伺服器";
+            this.toolStripButton9.Click += new System.EventHandler(this.toolStripButton9_Click);
+            // 
+            // toolStripDropDownButton1
+            // 
+            this.toolStripDropDownButton1.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripDropDownButton1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStripMenuItem4,
+            this.全部選取ToolStripMenuItem,
+            this.全部取消ToolStripMenuItem,
+            this.toolStripMenuItem6,
+            this.語系設定ToolStripMenuItem});
+            this.toolStripDropDownButton1.Image = global::MoreDNC.Properties.Resources.設定;
+            this.toolStripDropDownButton1.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolStripDropDownButton1.Name = "toolStripDropDownButton1";
+            this.toolStripDropDownButton1.Size = new System.Drawing.Size(34, 34);
+            this.toolStripDropDownButton1.Text = "設定";
+            // 
+            // toolStripMenuItem4
+            // 
+            this.toolStripMenuItem4.Name = "toolStripMenuItem4";
+            this.toolStripMenuItem4.Size = new System.Drawing.Size(180, 24);
+            this.toolStripMenuItem4.Text = "開啟選取傳輸";
+            this.toolStripMenuItem4.Click += new System.EventHandler(this.toolStripMenuItem4_Click_1);
+            // 
+            // 全部選取ToolStripMenuItem
+            // 
+            this.全部選取ToolStripMenuItem.Name = "全部選取ToolStripMenuItem";
+            this.全部選取ToolStripMenuItem.Size = new System.Drawing.Size(180, 24);
+            this.全部選取ToolStripMenuItem.Text = "全部選取";
+            this.全部選取ToolStripMenuItem.Click += new System.EventHandler(this.全部選取ToolStripMenuItem_Click);
+            // 
+            // 全部取消ToolStripMenuItem
+            // 
+            this.全部取消ToolStripMenuItem.Name = "全部取消ToolStripMenuItem";
+            this.全部取消ToolStripMenuItem.Size = new System.Drawing.Size(180, 24);
+            this.全部取消ToolStripMenuItem.Text = "全部取消";
+            this.全部取消ToolStripMenuItem.Click += new System.EventHandler(this.全部取消ToolStripMenuItem_Click);
+            // 
+            // toolStripMenuItem6
+            // 
+            this.toolStripMenuItem6.Name = "toolStripMenuItem6";
+            this.toolStripMenuItem6.Size = new System.Drawing.Size(180, 24);
+            this.toolStripMenuItem6.Text = "伺服器參數設定";
+            this.toolStripMenuItem6.Click += new System.EventHandler(this.toolStripMenuItem6_Click);
+            // 
+            // 語系設定ToolStripMenuItem
+            // 
+            this.語系設定ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.繁體中文ToolStripMenuItem1,
+            this.簡體中文ToolStripMenuItem1,
+            this.englishToolStripMenuItem});
+            this.語系設定ToolStripMenuItem.Name = "語系設定ToolStripMenuItem";
+            this.語系設定ToolStripMenuItem.Size = new System.Drawing.Size(180, 24);
+            this.語系設定ToolStripMenuItem.Text = "語系設定";
+            // 
+            // 繁體中文ToolStripMenuItem1
+            // 
+            this.繁體中文ToolStripMenuItem1.Name = "繁體中文ToolStripMenuItem1";
+            this.繁體中文ToolStripMenuItem1.Size = new System.Drawing.Size(180, 24);
+            this.繁體中文ToolStripMenuItem1.Text = "繁體中文";
+            this.繁體中文ToolStripMenuItem1.Click += new System.EventHandler(this.繁體中文ToolStripMenuItem1_Click);
+            // 
+            // 簡體中文ToolStripMenuItem1
+            // 
+            this.簡體中文ToolStripMenuItem1.Name = "簡體中文ToolStripMenuItem1";
+            this.簡體中文ToolStripMenuItem1.Size = new System.Drawing.Size(180, 24);
+            this.簡體中文ToolStripMenuItem1.Text = "簡體中文";
+            this.簡體中文ToolStripMenuItem1.Click += new System.EventHandler(this.簡體中文ToolStripMenuItem1_Click);
+            // 
+            // englishToolStripMenuItem
+            // 
+            this.englishToolStripMenuItem.Name = "englishToolStripMenuItem";
+            this.englishToolStripMenuItem.Size = new System.Drawing.Size(180, 24);
+            this.englishToolStripMenuItem.Text = "English";
+            this.englishToolStripMenuItem.Click += new System.EventHandler(this.englishToolStripMenuItem_Click);
+            // 
             // statusStrip1
             // 
             this.statusStrip1.BackColor = System.Drawing.Color.Ivory;
@@ -378,7 +555,6 @@ namespace MoreDNC
             this.statusStrip1.Size = new System.Drawing.Size(684, 25);
             this.statusStrip1.TabIndex = 12;
             this.statusStrip1.Text = "statusStrip1";
-            this.statusStrip1.Visible = false;
             // 
             // toolStripStatusLabel1
             // 
@@ -394,7 +570,7 @@ namespace MoreDNC
             this.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
-            this.ClientSize = new System.Drawing.Size(613, 203);
+            this.ClientSize = new System.Drawing.Size(650, 400);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.toolStrip1);
             this.Controls.Add(this.splitContainer1);
