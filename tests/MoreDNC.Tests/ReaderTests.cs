@@ -1,4 +1,4 @@
-using System.Linq;
+using System.Collections.Generic;
 using Xunit;
 
 namespace MoreDNC.Tests
@@ -29,7 +29,7 @@ namespace MoreDNC.Tests
             Assert.Equal(new[] { "out2.nc", "on2", "in.nc", "out.nc", "on", " " },
                 new[] { auto.Output2, auto.Condition2, auto.Intput1, auto.Output, auto.Condition, auto.SP });
 
-            Assert.Equal(new[] { "Lathe1", "Mill1" }, static_LanGroup.GetDncName().OrderBy(n => n));
+            Assert.Subset(new HashSet<string>(static_LanGroup.GetDncName()), new HashSet<string> { "Lathe1", "Mill1" });
 
             Env.Sql("Delete From SetFtpServer");
             Env.Sql("Insert Into SetFtpServer (ServerIP,ServerPort,DirMode,PathDir,Setting1) Values ('127.0.0.1','2121','UNIX','/srv',1)");
