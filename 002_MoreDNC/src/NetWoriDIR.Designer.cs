@@ -422,7 +422,7 @@ namespace MoreDNC
         private void DirRester()
         {
             string str;
-            str = ListConnect(thisNetWork.PathDir);
+            str = ListConnect(NetPathDir);
             if (str != null)
             {
                 LoadListview(str);
@@ -501,17 +501,17 @@ namespace MoreDNC
                 Languages(this);
                 textBox2.GotFocus += new System.EventHandler(this.textBox2_GotFocus);
                 textBox2.Text = "\\";
+                thisNetWork = Network;
 
 
                 if (thisNetWork.PathDir == null || thisNetWork.PathDir == "")
                 {
                     thisNetWork.PathDir = "\\";
                 }
-                OldPahtDir = Network.PathDir;
-                NetPathDir = Network.PathDir;
+                OldPahtDir = thisNetWork.PathDir;
+                NetPathDir = thisNetWork.PathDir;
                 textBox2.Text = NetPathDir;
 
-                thisNetWork = Network;
 
                 SetListView();
                 GetXdncPath();
@@ -893,7 +893,7 @@ namespace MoreDNC
                     item1.ImageIndex = 1;
                 }
                 string[] strDR = strR[0].ToString().Split('-');
-                intDateTime = DateTime.Parse(strDR[2] + "/" + strDR[0] + "/" + strDR[1] + " " + strR[1].ToString());
+                intDateTime = DateTime.ParseExact(strDR[2] + "/" + strDR[0] + "/" + strDR[1] + " " + strR[1].ToString(), "yy/MM/dd hh:mmtt", System.Globalization.CultureInfo.InvariantCulture);
                 ///2009/01/07 上午10:25:12
                 ///03-04-09  08:07PM <DIR>          .net
                 ///03-04-09  08:07PM <DIR>          MyDocuments
@@ -1357,6 +1357,7 @@ namespace MoreDNC
             {
                 setNetWork thisNetWork = static_LanGroup.ReadDBNetWork(DncName);
                 Sock = new SockClass(thisNetWork);
+                Sock.NetWorkDir = NetPathDir;
                 Sock.clientFile = ClientFileName;
                 Sock.servertFile = ServerFileName;
                 Sock.StartXdncBar1 += new SockClass.StartXdncBar(SetXdncBar2);
@@ -1383,6 +1384,7 @@ namespace MoreDNC
             {
                 setNetWork thisNetWork = static_LanGroup.ReadDBNetWork(DncName);
                 Sock = new SockClass(thisNetWork);
+                Sock.NetWorkDir = NetPathDir;
                 Sock.clientFile = ClientFileName;
                 Sock.servertFile = ServerFileName;
                 Sock.StartXdncBar1 += new SockClass.StartXdncBar(SetXdncBar2);
@@ -1414,7 +1416,7 @@ namespace MoreDNC
             string strTemp;
             try
             {
-                strR = str.Split('\\');
+                strR = str.Split('\\', '/');
                 for (I = strR.Length - 1; I >= 0; I--)
                 {
                     if (strR[I].ToString() != "")
@@ -1444,7 +1446,7 @@ namespace MoreDNC
             string strTemp;
             try
             {
-                strR = str.Split('\\');
+                strR = str.Split('\\', '/');
                 for (I = strR.Length - 1; I >= 0; I--)
                 {
                     if (strR[I].ToString() != "")
@@ -1558,7 +1560,7 @@ namespace MoreDNC
         //檢查路徑是否位於資料夾內
         private static bool IsInsideFolder(string baseDir, string filePath)
         {
-            string root = Path.GetFullPath(baseDir).TrimEnd('\\', '/') + @"\";
+            string root = Path.GetFullPath(baseDir).TrimEnd('\\', '/') + Path.DirectorySeparatorChar;
             string full = Path.GetFullPath(filePath);
             return full.StartsWith(root, StringComparison.OrdinalIgnoreCase);
         }

@@ -1,5 +1,8 @@
 using System;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
 using System.Reflection;
 using System.Resources;
 using Mono.Data.Sqlite;
@@ -34,6 +37,31 @@ namespace MoreDNC.Tests
                     cmd.Parameters.Add(new SqliteParameter { Value = v });
                 cmd.ExecuteNonQuery();
             }
+        }
+
+        /// <summary>
+        /// Serves a folder on loopback with the program's FTP server for the next clients.
+        /// </summary>
+        public static int FtpServer(string root, int clients, string dirMode = "MS-DOS")
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            FtpClassGroup.Module1.SystemEnd = false;
+            new Thread(() =>
+            {
+                for (int i = 0; i < clients; i++)
+                {
+                    FtpClassGroup.FTPSession session = new FtpClassGroup.FTPSession(listener);
+                    session.ClientSockets = listener.AcceptSocket();
+                    session.HostIP = "127.0.0.1";
+                    session.DirPath = root;
+                    session.DIRMODE = dirMode;
+                    session.PortMode20 = false;
+                    new Thread(session.ProcessRequest).Start();
+                }
+                listener.Stop();
+            }).Start();
+            return ((IPEndPoint)listener.LocalEndpoint).Port;
         }
 
         public static string NewFolder(string name)

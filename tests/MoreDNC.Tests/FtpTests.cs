@@ -17,24 +17,7 @@ namespace MoreDNC.Tests
             Env.Start();
             string root = Env.NewFolder("served");
             File.WriteAllText(Path.Combine(root, "O1000.nc"), "G00 X0\r\nM30\r\n");
-            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            Module1.SystemEnd = false;
-            Thread server = new Thread(() =>
-            {
-                for (int i = 0; i < 3; i++)
-                {
-                    FTPSession session = new FTPSession(listener);
-                    session.ClientSockets = listener.AcceptSocket();
-                    session.HostIP = "127.0.0.1";
-                    session.DirPath = root;
-                    session.DIRMODE = "MS-DOS";
-                    session.PortMode20 = false;
-                    new Thread(session.ProcessRequest).Start();
-                }
-            });
-            server.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            int port = Env.FtpServer(root, 3);
             setNetWork station = new setNetWork { ServerIP = "127.0.0.1", ServerPort = port, Mode = "PASV", PathDir = "", UserName = "anonymous", UserPass = "", DirMode = "MS-DOS" };
 
             string list = new SockClass(station).List(station.ServerIP, station.ServerPort);
@@ -52,7 +35,6 @@ namespace MoreDNC.Tests
             receive.xdncBarStyle1 += mode => { };
             Assert.Equal(1, receive.ReceiveData(station.ServerIP, station.ServerPort));
             Assert.Equal("G00 X0\r\nM30\r\n", File.ReadAllText(Path.Combine(local, "back.nc")));
-            listener.Stop();
         }
     }
 }
