@@ -963,7 +963,7 @@ namespace MoreDNC
 
                 if (client_filestr != null)
                 {
-                    filestr = clientFile.ToString().Split('\\');	//用\割開路徑字串
+                    filestr = clientFile.ToString().Split('\\', '/');	//用\割開路徑字串
                     i = filestr.Length - 1;
 
                     // Steps back past empty parts so a trailing backslash still yields the last
