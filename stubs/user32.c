@@ -1,7 +1,9 @@
 /* Stand-in for Windows' user32.dll (libuser32.so beside the program, which Mono loads for
  * [DllImport("user32.dll")]): GetKeyState reports the X server pointer's button state for the
- * mouse buttons; mouse_event does nothing. */
+ * mouse buttons; mouse_event presses and releases the left button at the pointer through XTest
+ * (flags 2 = left down, 4 = left up). */
 #include <X11/Xlib.h>
+#include <X11/extensions/XTest.h>
 
 short GetKeyState(int keyCode)
 {
@@ -21,4 +23,13 @@ short GetKeyState(int keyCode)
 
 void mouse_event(unsigned int flags, unsigned int dx, unsigned int dy, unsigned int data, int extraInfo)
 {
+    static Display *display;
+
+    if (display == NULL && (display = XOpenDisplay(NULL)) == NULL)
+        return;
+    if (flags & 2)
+        XTestFakeButtonEvent(display, 1, True, CurrentTime);
+    if (flags & 4)
+        XTestFakeButtonEvent(display, 1, False, CurrentTime);
+    XFlush(display);
 }

@@ -1850,12 +1850,14 @@ namespace MoreDNC
                     {
                         Mode = "RETR";
                         RETRBool = true;
-                        listView1.DoDragDrop(e.Item, DragDropEffects.All);
+                        DataObject data = new DataObject(e.Item);
+                        data.SetData("\x11" + "GetPath");
+                        listView1.DoDragDrop(data, DragDropEffects.All);
                         if (this.toolStripButton5.Enabled == false)
                         {
-                            if (e.Button == MouseButtons.Left)
+                            if (Control.MouseButtons == MouseButtons.Left)
                             {
-                                listView1.DoDragDrop(e.Item, DragDropEffects.All);
+                                listView1.DoDragDrop(data, DragDropEffects.All);
                             }
                         }
                         else

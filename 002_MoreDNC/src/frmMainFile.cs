@@ -120,7 +120,8 @@ namespace MoreDNC
             this.listView1.UseCompatibleStateImageBehavior = false;
             this.listView1.View = System.Windows.Forms.View.Details;
             this.listView1.ItemDrag += new System.Windows.Forms.ItemDragEventHandler(this.listView1_ItemDrag);
-            this.listView1.DragDrop += new System.Windows.Forms.DragEventHandler(this.listView1_DragDrop);
+            this.listView1.DragEnter += new System.Windows.Forms.DragEventHandler(this.listView1_DragEnter);
+            this.listView1.DragLeave += new System.EventHandler(this.listView1_DragLeave);
             this.listView1.DragOver += new System.Windows.Forms.DragEventHandler(this.listView1_DragOver);
             // 
             // columnHeader1
@@ -172,6 +173,8 @@ namespace MoreDNC
         public frmMainFile()
         {
             InitializeComponent();
+            //Mono 的 ToolStripTextBox 以文字方塊本身的寬度排版
+            ToolStripTextPath.TextBox.Width = 320;
         }
 
         #region Form - Codes
@@ -296,14 +299,22 @@ namespace MoreDNC
             e.Effect = e.AllowedEffect;
         }
 
-        //網路傳輸視窗拖曳過來的檔案(下載),記錄放置的資料夾
-        private void listView1_DragDrop(object sender, DragEventArgs e)
+        //網路傳輸視窗拖曳過來的檔案(下載):拖曳進入時記錄放置的資料夾,離開時清除;
+        //網路傳輸視窗在放開滑鼠左鍵時就讀取此資料夾
+        private void listView1_DragEnter(object sender, DragEventArgs e)
         {
+            e.Effect = e.AllowedEffect;
             if ((string)e.Data.GetData(DataFormats.Text) == "\x11" + "GetPath")
             {
                 VincaDLLSetting.VBTools.ClassSetting _ClassSetting = new VincaDLLSetting.VBTools.ClassSetting();
                 _ClassSetting.SaveSetting1("XDNCNet", "Drop", "path", ToolStripTextPath.Text);
             }
+        }
+
+        private void listView1_DragLeave(object sender, EventArgs e)
+        {
+            VincaDLLSetting.VBTools.ClassSetting _ClassSetting = new VincaDLLSetting.VBTools.ClassSetting();
+            _ClassSetting.SaveSetting1("XDNCNet", "Drop", "path", "");
         }
         #endregion
     }

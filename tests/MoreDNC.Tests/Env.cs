@@ -60,7 +60,7 @@ namespace MoreDNC.Tests
                     new Thread(session.ProcessRequest).Start();
                 }
                 listener.Stop();
-            }).Start();
+            }) { IsBackground = true }.Start();
             return ((IPEndPoint)listener.LocalEndpoint).Port;
         }
 
