@@ -58,11 +58,7 @@ namespace MoreDNC.Tests
         static void Xdotool(string commands)
         {
             Process x = Process.Start(new ProcessStartInfo("xdotool", commands) { UseShellExecute = false });
-            while (!x.HasExited)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
+            WaitFor(() => x.HasExited);
         }
 
         [Theory]
