@@ -173,8 +173,8 @@ namespace MoreDNC
         public frmMainFile()
         {
             InitializeComponent();
-            //Mono 的 ToolStripTextBox 以文字方塊本身的寬度排版
-            ToolStripTextPath.TextBox.Width = 320;
+            //Mono 的 ToolStripTextBox 以文字方塊本身的寬度排版, 語系轉換重新排版後亦保持寬度
+            ToolStripTextPath.TextBox.MinimumSize = new Size(320, 0);
         }
 
         #region Form - Codes

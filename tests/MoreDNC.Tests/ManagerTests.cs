@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -49,16 +50,31 @@ namespace MoreDNC.Tests
                 main.Show();
                 frmMainSET manager = new frmMainSET();
                 manager.Show();
-                Dialogs.Click(manager, "englishToolStripMenuItem_Click");
-                Assert.Equal("系統設定", manager.Text);
+                Dialogs.Click(manager, "簡體中文ToolStripMenuItem1_Click");
+                Assert.Equal("通訊方式", Dialogs.Field<GroupBox>(manager, "groupBox1").Text);
                 main.Dispose();
                 manager.Dispose();
 
                 static_LanGroup.language = null;
-                main = new frmMainFile();
+                main = new frmMainFile { StartPosition = FormStartPosition.Manual, Location = new Point(0, 0) };
                 main.Show();
-                Assert.Equal("English", static_LanGroup.language);
+                Assert.Equal("Chinese(Simplified)", static_LanGroup.language);
                 Assert.Equal("系統訊息", Program.Msgrm.GetString("系統訊息"));
+
+                // The path box takes a typed folder after the texts of the language are laid out.
+                string folder = Env.NewFolder("typed");
+                File.WriteAllText(Path.Combine(folder, "T1.nc"), "");
+                ToolStrip bar = Dialogs.Field<ToolStrip>(main, "toolStrip1");
+                Rectangle box = Dialogs.Field<ToolStripTextBox>(main, "ToolStripTextPath").Bounds;
+                Point at = bar.PointToScreen(new Point(box.X + box.Width / 2, box.Y + box.Height / 2));
+                NetWoriDIRTests.Xdotool($"mousemove {at.X} {at.Y} click 1 sleep 0.3 key ctrl+a type {folder}");
+                NetWoriDIRTests.Xdotool("key Return sleep 0.5");
+                Assert.Equal(new[] { "T1.nc" }, Dialogs.Field<ListView>(main, "listView1").Items.Cast<ListViewItem>().Select(i => i.Text));
+                Assert.Equal(new[] { "路徑設定有誤請重新確認...!" }, Dialogs.Answer(() =>
+                {
+                    NetWoriDIRTests.Xdotool($"key ctrl+a type {folder}x");
+                    NetWoriDIRTests.Xdotool("key Return sleep 0.5");
+                }));
                 main.Dispose();
             }
             finally

@@ -21,7 +21,7 @@ namespace MoreDNC.Tests
             list.Items.Cast<ListViewItem>().First(i => i.Text == name).Focused = true;
         }
 
-        static void WaitFor(Func<bool> done)
+        internal static void WaitFor(Func<bool> done)
         {
             for (int i = 0; i < 200 && !done(); i++)
             {
@@ -55,7 +55,7 @@ namespace MoreDNC.Tests
         /// <summary>
         /// Runs xdotool while this thread handles the windows' events.
         /// </summary>
-        static void Xdotool(string commands)
+        internal static void Xdotool(string commands)
         {
             Process x = Process.Start(new ProcessStartInfo("xdotool", commands) { UseShellExecute = false });
             WaitFor(() => x.HasExited);
