@@ -93,6 +93,7 @@ namespace FtpClassGroup
 		private string loginName = null;
 		private string Password = null;
 		private bool blnBinary;
+		private bool blnLogin = false;
 		private string clientIP = null;
 		private int dataPort = 0;
 		private const string SystemUserName = "ftpuser";
@@ -263,6 +264,10 @@ namespace FtpClassGroup
 						break;
 					}
 					int size = this.clientSocket.Receive(array);
+					if (size == 0)
+					{
+						break;
+					}
 					if (Operators.CompareString(Module1.SystemCODE, "ANSI", false) == 0)
 					{
 						text2 = Encoding.Default.GetString(array, 0, size);
@@ -396,7 +401,11 @@ namespace FtpClassGroup
 						this.MessageClientStrEvent(cmd);
 					}
 				}
-				if (s.Equals("user"))
+				if (!this.blnLogin && !(s.Equals("user") || s.Equals("pass") || s.Equals("quit")) && Operators.CompareString(cmd, "", false) != 0)
+				{
+					this.showMessage("530 Please login with USER and PASS.");
+				}
+				else if (s.Equals("user"))
 				{
 					this.User(array[1]);
 				}
@@ -503,6 +512,7 @@ namespace FtpClassGroup
 			{
 				ProjectData.SetProjectError(projectError);
 				Exception ex3 = projectError;
+				this.showMessage("501 " + s + " syntax.");
 				ProjectData.ClearProjectError();
 			}
 			finally
@@ -661,6 +671,7 @@ namespace FtpClassGroup
 			{
 				ProjectData.SetProjectError(projectError);
 				Exception ex3 = projectError;
+				this.showMessage("550 Access denied or directory dosen't exist !");
 				result = null;
 				ProjectData.ClearProjectError();
 			}
@@ -945,15 +956,7 @@ namespace FtpClassGroup
 				{
 					text = (text + "\\").Replace("\\\\", "\\");
 				}
-				if (Directory.Exists(text))
-				{
-					this.currentPath = text;
-					result = text;
-				}
-				else
-				{
-					result = this.rootPath;
-				}
+				result = this.InRootPath(text) ? text : null;
 			}
 			catch (Exception projectError)
 			{
@@ -1014,7 +1017,7 @@ namespace FtpClassGroup
 						'\\'
 					}).Length <= 2)
 					{
-						text = ftpPath.Replace("\\", "");
+						text = (this.currentPath + ftpPath).Replace("\\\\", "\\");
 					}
 					else
 					{
@@ -1034,7 +1037,7 @@ namespace FtpClassGroup
 				{
 					text = Strings.Mid(text, 1, checked(Strings.Len(text) - 1));
 				}
-				result = text;
+				result = this.InRootPath(text) ? text : null;
 			}
 			catch (Exception projectError)
 			{
@@ -1047,6 +1050,13 @@ namespace FtpClassGroup
 				GC.Collect();
 			}
 			return result;
+		}
+
+		private bool InRootPath(string path)
+		{
+			string root = Path.GetFullPath(this.rootPath.Replace('\\', Path.DirectorySeparatorChar)).TrimEnd(Path.DirectorySeparatorChar);
+			string full = Path.GetFullPath(path.Replace('\\', Path.DirectorySeparatorChar)).TrimEnd(Path.DirectorySeparatorChar);
+			return string.Compare(full, root, true) == 0 || full.StartsWith(root + Path.DirectorySeparatorChar, StringComparison.OrdinalIgnoreCase);
 		}
 
 		private void changeDirectory(string ftpPath)
@@ -1067,6 +1077,7 @@ namespace FtpClassGroup
 					else if (Strings.InStr(text, ":", CompareMethod.Binary) != 0 || text.StartsWith("/") || text.StartsWith("\\"))
 					{
 						Directory.SetCurrentDirectory(text);
+						this.currentPath = text;
 						this.showMessage("250 CWD command successful. " + text);
 					}
 					else
@@ -1208,7 +1219,7 @@ namespace FtpClassGroup
 				if (File.Exists(text))
 				{
 					FileInfo fileInfo = new FileInfo(text);
-					if (fileInfo.Attributes == FileAttributes.ReadOnly)
+					if ((fileInfo.Attributes & FileAttributes.ReadOnly) == FileAttributes.ReadOnly || !this.InRootPath(text))
 					{
 						this.showMessage("550 " + ftpFile + ": Access is denied.");
 					}else{
@@ -1500,6 +1511,10 @@ namespace FtpClassGroup
 		{
 			try
 			{
+				if (this.PASVListener != null)
+				{
+					this.PASVListener.Stop();
+				}
 				while (true)
 				{
 					try
@@ -1560,6 +1575,11 @@ namespace FtpClassGroup
 					array[3]
 				});
 				this.dataPort = checked(int.Parse(array[4]) * 256 + int.Parse(array[5]));
+				if (Operators.CompareString(this.clientIP, Module1.Return_IP((IPEndPoint)this.clientSocket.RemoteEndPoint), false) != 0)
+				{
+					this.showMessage("500 Illegal PORT command.");
+					return;
+				}
 				this.VFS.Mode = "PORT";
 				Socket dataConnection = this.GetDataConnection();
 				if (dataConnection.Connected)
@@ -1621,8 +1641,10 @@ namespace FtpClassGroup
 			try
 			{
 				this.loginName = ftpCmdtok.Trim();
+				this.blnLogin = false;
 				if (Operators.CompareString(this.loginName.ToLower().Trim(), "anonymous", false) == 0 | Operators.CompareString(this.loginName.ToUpper().Trim(), "GUEST", false) == 0)
 				{
+					this.blnLogin = true;
 					this.showMessage("230 User %s logged in");
 				}else if (Operators.CompareString(this.loginName.ToLower().Trim(), SystemUserName, false) != 0)
 				{
@@ -1651,9 +1673,10 @@ namespace FtpClassGroup
 				this.Password = ftpCmdtok.Trim();
 				if (Operators.CompareString(this.Password.ToLower().Trim(), SystemUserPassword, false) == 0 & Operators.CompareString(this.loginName, SystemUserName, false) == 0)
 				{
+					this.blnLogin = true;
 					this.showMessage("230 Logged in successfully");
 				}else{
-					this.showMessage("230 Logged in successfully");
+					this.showMessage(this.blnLogin ? "230 Logged in successfully" : "530 Login incorrect.");
 				}
 				this.resetDefault();
 			}
@@ -1753,7 +1776,7 @@ namespace FtpClassGroup
 
 		private void cdup()
 		{
-			this.changeDirectory(".");
+			this.changeDirectory("..");
 		}
 
 		private void cwd(string[] ftpCmdtok)
@@ -1895,6 +1918,7 @@ namespace FtpClassGroup
 			{
 				ProjectData.SetProjectError(projectError);
 				Exception ex = projectError;
+				this.showMessage("501 MODE syntax.");
 				ProjectData.ClearProjectError();
 			}
 			finally
@@ -1919,6 +1943,7 @@ namespace FtpClassGroup
 			{
 				ProjectData.SetProjectError(projectError);
 				Exception ex = projectError;
+				this.showMessage("501 STRU syntax.");
 				ProjectData.ClearProjectError();
 			}
 			finally
@@ -1962,6 +1987,7 @@ namespace FtpClassGroup
 					finally
 					{
 						Monitor.Exit(obj);
+						streamW.Close();
 					}
 				}
 				text = null;
@@ -2022,6 +2048,7 @@ namespace FtpClassGroup
 					finally
 					{
 						Monitor.Exit(obj);
+						binaryReader.Close();
 					}
 				}
 				text = null;
@@ -2033,6 +2060,7 @@ namespace FtpClassGroup
 			{
 				ProjectData.SetProjectError(projectError);
 				Exception ex = projectError;
+				this.showMessage("426 Connection closed; transfer aborted.");
 				ProjectData.ClearProjectError();
 			}
 			finally
