@@ -92,11 +92,12 @@ namespace MoreDNC
         {
             //由資料庫讀取目前已經設定之連線模式、路徑及通訊埠
             LanDNCSysDat SpB = new LanDNCSysDat();
+            OleDbDataReader dDR1 = null;
             try
             {
                 // Top 1 means that only the first row counts if SetForm ever holds more than one.
                 OleDbCommand dCmd1 = new OleDbCommand("Select Top 1 Setting1,Setting2,Setting3,Setting4 From SetForm", objCon);
-                OleDbDataReader dDR1 = dCmd1.ExecuteReader();
+                dDR1 = dCmd1.ExecuteReader();
                 if (dDR1.Read())
                 {
                     //有資料
@@ -119,6 +120,8 @@ namespace MoreDNC
             }
             catch (Exception ex)//若無法與資料庫連結
             {
+                if (dDR1 != null)
+                    dDR1.Dispose();
                 Msgbox.ErrMsgBox(ex);
                 // Returns whatever fields were filled before the failure, so callers must cope
                 // with null settings.

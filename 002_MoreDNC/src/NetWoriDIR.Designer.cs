@@ -842,7 +842,7 @@ namespace MoreDNC
                 }
                 else
                 {
-                    item1.SubItems.Add(strR[4].ToString() + " KB");
+                    item1.SubItems.Add(((long.Parse(strR[4]) + 1023) / 1024).ToString() + " KB");
                     item1.SubItems.Add("FILE");
                     item1.ImageIndex = 1;
                 }
@@ -888,7 +888,7 @@ namespace MoreDNC
                 }
                 else
                 {
-                    item1.SubItems.Add(strR[2].ToString() + " KB");
+                    item1.SubItems.Add(((long.Parse(strR[2]) + 1023) / 1024).ToString() + " KB");
                     item1.SubItems.Add("FILE");
                     item1.ImageIndex = 1;
                 }
@@ -1371,6 +1371,9 @@ namespace MoreDNC
             }
             catch (Exception e)
             {
+                ButtonEven("傳送結束");
+                if (Sock != null)
+                    Sock.Close();
                 MessageBox.Show("錯誤訊息:" + e.Message + "\n錯誤資訊:" + e.StackTrace, "X~DNC[錯誤訊息]");
             }
             finally
@@ -1398,6 +1401,9 @@ namespace MoreDNC
             }
             catch (Exception e)
             {
+                ButtonEven("傳送結束");
+                if (Sock != null)
+                    Sock.Close();
                 MessageBox.Show("錯誤訊息:" + e.Message + "\n錯誤資訊:" + e.StackTrace, "X~DNC[錯誤訊息]");
             }
             finally
@@ -1566,11 +1572,16 @@ namespace MoreDNC
         }
 
         //按鈕事件
+        private delegate void ButtonEvenDelegate(string str);
         private void ButtonEven(string str)
         {
             try
             {
-                if (str == "傳送開始" || str == "接收開始")
+                if (this.InvokeRequired)
+                {
+                    this.Invoke(new ButtonEvenDelegate(this.ButtonEven), new object[] { str });
+                }
+                else if (str == "傳送開始" || str == "接收開始")
                 {
                     comMode = str;
 
@@ -1720,6 +1731,11 @@ namespace MoreDNC
             float II = 0;
             try
             {
+                if (this.XdncBar.InvokeRequired)
+                {
+                    this.XdncBar.Invoke(new SockClass.StartXdncBar(this.SetXdncBar2), new object[] { Sum, Max, str, mode });
+                    return;
+                }
                 TimeTick();
                 if (mode)
                 {

@@ -128,6 +128,8 @@ namespace MoreDNC
             finally
             {
                 strlist = null;
+                if (Tcpsock != null)
+                    Tcpsock.Close();
                 GC.Collect();
             }
         }
@@ -139,6 +141,12 @@ namespace MoreDNC
         {
             try
             {
+                if (PortSock != null)
+                    PortSock.Stop();
+                if (PASVSock != null)
+                    PASVSock.Close();
+                if (Tcpsock != null)
+                    Tcpsock.Close();
                 PortSock = null;					//等待FTP Server Data Connection之TcpListener
                 PASVSock = null;					//PASV模式建立Data Connection之Socket
                 PortNumValue = 0;					//使用來PORT模式VIP TCPListener的埠號
@@ -181,7 +189,7 @@ namespace MoreDNC
                             return 0;
                     }
 
-                    // On failure QUIT is skipped and the control socket stays open.
+                    // On failure QUIT is skipped; the control socket is closed on the way out.
                     if (retrReadData() == 0)	//傳檔
 						return 0;
 
@@ -208,6 +216,8 @@ namespace MoreDNC
             }
             finally
             {
+                if (Tcpsock != null)
+                    Tcpsock.Close();
                 GC.Collect();
             }
         }
@@ -257,6 +267,8 @@ namespace MoreDNC
             }
             finally
             {
+                if (Tcpsock != null)
+                    Tcpsock.Close();
                 GC.Collect();
             }
         }
@@ -276,7 +288,7 @@ namespace MoreDNC
             
             try
             {
-                if (Tcpsock == null)
+                if (Tcpsock == null || Tcpsock.Connected == false)
                 {
                     Tcpsock = new System.Net.Sockets.Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                 }
@@ -326,9 +338,7 @@ namespace MoreDNC
                             if (checkErr(connectIP) == 0)
                                 return 0;
 
-                            // Exact-case check here, while the branch above is case-insensitive;
-                            // "pasv" in lower case gets the reply but no data socket.
-                            if (thisNetWork.Mode == "PASV")
+                            if (thisNetWork.Mode.ToUpper() == "PASV")
                                 PASV(connectIP);
                         }
 
@@ -347,7 +357,7 @@ namespace MoreDNC
                 {
                     MessageBox.Show(Program.Msgrm.GetString("與伺服器連線失敗導致無法成功執行") + "...!", Program.Msgrm.GetString("訊息"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
-                else if(ex.Message.IndexOf("連線失敗")!=0)
+                else if(ex.Message.IndexOf("連線失敗")!=-1)
                 {
                     MessageBox.Show(Program.Msgrm.GetString("與伺服器連線失敗導致無法成功執行") + "...!", Program.Msgrm.GetString("訊息"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
@@ -390,8 +400,11 @@ namespace MoreDNC
 
                         if (SetEnd)
                         {
+                            // 中斷: Data connection以重置結束, Server不會確認已傳送的部分
                             SetEnd = false;
-                            break;
+                            DataSocket.LingerState = new LingerOption(true, 0);
+                            DataSocket.Close();
+                            return 0;
                         }
                         
                         //讀取
@@ -424,6 +437,7 @@ namespace MoreDNC
                     {
                         DataSocket.Shutdown(SocketShutdown.Both);
                         DataSocket.Close();
+                        PortSock.Stop();
                     }
                     else
                     {
@@ -439,6 +453,10 @@ namespace MoreDNC
             }
             catch (Exception ex)
             {
+                if (DataSocket != null)
+                    DataSocket.Close();
+                if (sockR != null)
+                    sockR.Close();
                 sockR = null;
                 DataSocket = null;
                 Msgbox.ErrMsgBox(ex);
@@ -446,6 +464,8 @@ namespace MoreDNC
             }
             finally
             {
+                if (sockR != null)
+                    sockR.Close();
                 sockR = null;
                 DataSocket = null;
                 GC.Collect();
@@ -507,8 +527,7 @@ namespace MoreDNC
                         StartXdncBar1(sum, sum,RecByteBlock, true);
                         if (thisNetWork.Mode == "PORT")
                         {
-                            // In PORT mode only the listener is stopped; the accepted socket is
-                            // left open.
+                            DataSocket.Close();
                             PortSock.Stop();
                         }
                         else
@@ -528,6 +547,8 @@ namespace MoreDNC
             catch (Exception ex)
             {
                 theThread = null;
+                if (theStream != null)
+                    theStream.Close();
                 theStream = null;
                 DataSocket = null;
                 Msgbox.ErrMsgBox(ex);
@@ -576,6 +597,7 @@ namespace MoreDNC
 
                 if (thisNetWork.Mode == "PORT")
                 {
+                    DataSocket.Close();
                     PortSock.Stop();
                 }
                 else
@@ -700,7 +722,7 @@ namespace MoreDNC
             {
                 if (thisNetWork.Mode.ToUpper() == "PASV")
                 {
-                    if (PASVSock == null)
+                    if (PASVSock == null || PASVSock.Connected == false)
                     {
                             PASVSock = new System.Net.Sockets.Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                     }
@@ -811,6 +833,7 @@ namespace MoreDNC
                     //Wait
                     while (Tcpsock.Available == 0)
                     {
+                        Tcpsock.Poll(10000, SelectMode.SelectRead);	//等待回應, 每次最多10毫秒
                         testLoop++;
                         testDelay++;
                         if (testDelay >= 10)
@@ -824,16 +847,23 @@ namespace MoreDNC
                     }//while
 
 
-                    // Reads only what has already arrived; a reply split across packets may be cut
-                    // short.
-                    while (Tcpsock.Available != 0)
+                    // Reads one reply: on until its last line ("nnn " and CRLF) is in, so a reply
+                    // split across packets or lines is read whole and the next one is left for
+                    // the next call.
+                    List<byte> ReplyBytes = new List<byte>();
+                    while (Tcpsock.Available != 0 || (returnMsg != "" && !ReplyEnd(returnMsg)))
                     {
 
                         //讀取
-                        byte[] ReadByteBlock = new byte[100];
+                        byte[] ReadByteBlock = new byte[1];
                         read = Tcpsock.Receive(ReadByteBlock);
-                        returnMsg += System.Text.Encoding.Default.GetString(ReadByteBlock, 0, read);
+                        if (read == 0)
+                            break;
+                        ReplyBytes.Add(ReadByteBlock[0]);
+                        returnMsg = System.Text.Encoding.Default.GetString(ReplyBytes.ToArray());
                         ReadByteBlock = null;
+                        if (ReplyEnd(returnMsg))
+                            break;
                     }//while
                 }
                 Thread.Sleep(50);
@@ -851,6 +881,18 @@ namespace MoreDNC
                 theThread = null;
                 GC.Collect();
             }
+        }
+
+        /// <summary>
+        /// 回應是否已完整: 最後一行為三位數字加空白, 並以CRLF結尾
+        /// </summary>
+        private bool ReplyEnd(string msg)
+        {
+            if (!msg.EndsWith(crlf))
+                return false;
+            string[] lines = msg.Split(new string[] { crlf }, StringSplitOptions.None);
+            string last = lines[lines.Length - 2];
+            return last.Length >= 4 && char.IsDigit(last[0]) && char.IsDigit(last[1]) && char.IsDigit(last[2]) && last[3] == ' ';
         }
 
         /// <summary>

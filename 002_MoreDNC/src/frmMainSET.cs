@@ -80,6 +80,8 @@ namespace MoreDNC
             {
                 components.Dispose();
             }
+            if (disposing && FtpServerOpen)
+                FtpServerClose();	//關閉視窗時一併停用FtpServer
             base.Dispose(disposing);
             GC.Collect();
         }
@@ -894,7 +896,7 @@ namespace MoreDNC
                             indexNet = LanGroup.ONMsCommNet();
                             Program.NewMsCommNet[indexNet] = new NetWoriDIR(NetWork);
                             LanGroup.MsCommNetOpen[indexNet] = DncNameNet;
-                            Program.NewMsCommNet[indexNet].indexs = i;
+                            Program.NewMsCommNet[indexNet].indexs = indexNet;
                             Program.NewMsCommNet[indexNet].DncName = DncNameNet;
                             Program.NewMsCommNet[indexNet].Show();
                             MarkList();
@@ -1085,9 +1087,7 @@ namespace MoreDNC
                             int indexNet = LanGroup.ONMsCommNet();
                             Program.NewMsCommNet[indexNet] = new NetWoriDIR(NetWork);
                             LanGroup.MsCommNetOpen[indexNet] = DncName;
-                            // For windows opened from the combo box, indexs holds the combo
-                            // position rather than the slot index.
-                            Program.NewMsCommNet[indexNet].indexs = comboBox1.SelectedIndex;
+                            Program.NewMsCommNet[indexNet].indexs = indexNet;
                             Program.NewMsCommNet[indexNet].DncName = DncName;
                             Program.NewMsCommNet[indexNet].Show();
                             MarkList();
@@ -1099,7 +1099,7 @@ namespace MoreDNC
                             int index = LanGroup.ONMsComm();
                             Program.NewMsComm[index] = new MsComm();
                             LanGroup.MsCommOpen[index] = DncName;
-                            Program.NewMsComm[index].indexs = this.comboBox1.SelectedIndex;
+                            Program.NewMsComm[index].indexs = index;
                             Program.NewMsComm[index].DncName = DncName;
                             Program.NewMsComm[index].Show();
                             MarkList();
@@ -1675,7 +1675,7 @@ namespace MoreDNC
                 string Del = "Delete * From MsCom Where name=?";
                 OleDbCommand objCom = new OleDbCommand(Del, obj);
                 objCom.Parameters.AddWithValue("@name", str ?? "");
-                objCom.ExecuteReader();
+                objCom.ExecuteReader().Close();
                 objCom.Dispose();
             }
             catch (Exception ex)
@@ -1980,8 +1980,8 @@ namespace MoreDNC
                         rcItem.Width = listView2.Columns[0].Width - 25;
                         rcItem.X = 25;
                     }
-                    rcItem.Y += listView1.Top ;//加上notebook1的Y起點值
-                    rcItem.X += listView1.Left;//取得項目的X起點值
+                    rcItem.Y += listView2.Top ;//加上notebook1的Y起點值
+                    rcItem.X += listView2.Left;//取得項目的X起點值
                     this.buttonNet.Bounds = rcItem;//指定button1要顯示的位置與大小
                     this.buttonNet.Visible = true;//顯示button1
                     this.buttonNet.BringToFront();
@@ -2346,7 +2346,8 @@ namespace MoreDNC
                     int cnt = 0;
                     string hn = Dns.GetHostName();
                     // cnt ends at the position of the local address that equals the configured IP.
-                    // If none matches, cnt equals the address count and no listener is started.
+                    // If none matches, cnt equals the address count, no listener is started and
+                    // the server stays closed.
                     foreach (IPAddress address in Dns.GetHostEntry(hn).AddressList)
                     {
 
@@ -2375,6 +2376,8 @@ namespace MoreDNC
                         this.toolStripStatusLabel1.Image = global::MoreDNC.Properties.Resources.設定;
 
                     }
+                    else
+                        FtpServerOpen = false;
                     
                     
                 }
@@ -2525,16 +2528,24 @@ namespace MoreDNC
             }
             catch (System.Exception ex)
             {
-                // Leaving through an exception also marks the server as closed.
+                // Leaving through an exception also marks the server as closed; unless the
+                // server was being stopped, the listener is stopped and the error shown.
                 FtpServerOpen = false;
                 if (pThread != null)
                     pThread.Abort();
+                if (!Module1.SystemEnd)
+                {
+                    tcpListener.Stop();
+                    this.Invoke((MethodInvoker)delegate { Buttonlanguage(false, "", ""); });
+                    Msgbox.ErrMsgBox(ex);
+                }
 
                 return;
 
             }
             finally
             {
+                MySocket.Close();
                 GC.Collect();
             }
         }

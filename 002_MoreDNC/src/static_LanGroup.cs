@@ -253,7 +253,7 @@ public static class static_LanGroup
         // throw.
         ADDDB(Program.objCon);
         OleDbCommand sCmd;
-        OleDbDataReader sDR;
+        OleDbDataReader sDR = null;
         SetFtpS SetF = new SetFtpS();
         try
         {
@@ -287,6 +287,8 @@ public static class static_LanGroup
         }
         catch (Exception ex)
         {
+            if (sDR != null)
+                sDR.Dispose();
             MessageBox.Show("ERROR:" + ex.Message + "\r\n" + ex.StackTrace, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
             return SetF;
         }
@@ -551,15 +553,15 @@ public static class static_LanGroup
         dCmd1 = new OleDbCommand(Sql2, obj);
         try
         {
-            // The probe reader is left open; it only exists to trigger the exception.
-            dCmd1.ExecuteReader();
+            // The probe reader only exists to trigger the exception, and is closed at once.
+            dCmd1.ExecuteReader().Close();
             dCmd1.Dispose();
         }
         catch (Exception)
         {
             Sql2 = "Alter Table SetFtpServer Add Setting2 Long";
             dCmd1 = new OleDbCommand(Sql2, obj);
-            dCmd1.ExecuteReader();
+            dCmd1.ExecuteReader().Close();
             dCmd1.Dispose();
         }
         finally

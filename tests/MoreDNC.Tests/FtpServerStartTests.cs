@@ -38,7 +38,10 @@ namespace MoreDNC.Tests
             Dialogs.Click(manager, "toolStripButton9_Click");
             Assert.Equal("關閉", status.Text);
             Assert.Throws<SocketException>(() => new TcpClient("127.0.0.1", 2221));
-            manager.Dispose();
+            Dialogs.Click(manager, "toolStripButton9_Click");
+            Assert.Equal("啟動", status.Text);
+            manager.Close();
+            Assert.Throws<SocketException>(() => new TcpClient("127.0.0.1", 2221));
         }
     }
 }

@@ -17,10 +17,13 @@ namespace MoreDNC.Tests
             Env.Start();
             string root = Env.NewFolder("served");
             File.WriteAllText(Path.Combine(root, "O1000.nc"), "G00 X0\r\nM30\r\n");
-            int port = Env.FtpServer(root, 3);
+            int port = Env.FtpServer(root, 5);
             setNetWork station = new setNetWork { ServerIP = "127.0.0.1", ServerPort = port, Mode = "PASV", PathDir = "", UserName = "anonymous", UserPass = "", DirMode = "MS-DOS" };
 
-            string list = new SockClass(station).List(station.ServerIP, station.ServerPort);
+            SockClass lister = new SockClass(station);
+            Assert.Contains("O1000.nc", lister.List(station.ServerIP, station.ServerPort));
+            string list = null;
+            Assert.Empty(Dialogs.Answer(() => list = lister.List(station.ServerIP, station.ServerPort)));
             Assert.Contains("O1000.nc", list);
 
             string local = Env.NewFolder("local");
@@ -29,12 +32,60 @@ namespace MoreDNC.Tests
             send.StartXdncBar1 += (sum, max, str, mode) => { };
             Assert.Equal(1, send.SendData(station.ServerIP, station.ServerPort));
             Assert.Equal("G01 X10\r\n", File.ReadAllText(Path.Combine(root, "O2000.nc")));
+            SockClass canceled = new SockClass(station) { clientFile = Path.Combine(local, "O2000.nc"), servertFile = "O3000.nc", SetEnd = true };
+            canceled.StartXdncBar1 += (sum, max, str, mode) => { };
+            Assert.Equal(0, canceled.SendData(station.ServerIP, station.ServerPort));
 
             SockClass receive = new SockClass(station) { clientFile = Path.Combine(local, "back.nc"), servertFile = "O1000.nc" };
             receive.StartXdncBar1 += (sum, max, str, mode) => { };
             receive.xdncBarStyle1 += mode => { };
             Assert.Equal(1, receive.ReceiveData(station.ServerIP, station.ServerPort));
             Assert.Equal("G00 X0\r\nM30\r\n", File.ReadAllText(Path.Combine(local, "back.nc")));
+        }
+
+        [Fact]
+        public void SockClassWaitsForASlowReplyAndReadsOneInParts()
+        {
+            Env.Start();
+            TcpListener server = new TcpListener(IPAddress.Loopback, 0);
+            server.Start();
+            new Thread(() =>
+            {
+                using (Socket control = server.AcceptSocket())
+                {
+                    StreamReader commands = new StreamReader(new NetworkStream(control));
+                    Action<string> reply = text => control.Send(System.Text.Encoding.ASCII.GetBytes(text + "\r\n"));
+                    reply("220-Station FTP");
+                    Thread.Sleep(300);
+                    reply("220 Ready");
+                    commands.ReadLine();
+                    Thread.Sleep(1500);
+                    reply("230 Logged in");
+                    commands.ReadLine();
+                    reply("200 Type set to I");
+                    commands.ReadLine();
+                    reply("250 CWD command successful");
+                    commands.ReadLine();
+                    TcpListener data = new TcpListener(IPAddress.Loopback, 0);
+                    data.Start();
+                    int p = ((IPEndPoint)data.LocalEndpoint).Port;
+                    reply("227 Entering Passive Mode (127,0,0,1," + p / 256 + "," + p % 256 + ")");
+                    commands.ReadLine();
+                    reply("150 Listing");
+                    using (Socket link = data.AcceptSocket())
+                        link.Send(System.Text.Encoding.ASCII.GetBytes("O5.nc\r\n"));
+                    data.Stop();
+                    reply("226 Transfer complete");
+                    commands.ReadLine();
+                    reply("221 Goodbye");
+                }
+                server.Stop();
+            }) { IsBackground = true }.Start();
+            setNetWork station = new setNetWork { ServerIP = "127.0.0.1", ServerPort = ((IPEndPoint)server.LocalEndpoint).Port, Mode = "PASV", PathDir = "", UserName = "anonymous", UserPass = "", DirMode = "MS-DOS" };
+
+            string list = null;
+            Assert.Empty(Dialogs.Answer(() => list = new SockClass(station).List(station.ServerIP, station.ServerPort)));
+            Assert.Equal("O5.nc\r\n", list);
         }
 
         [Fact]
