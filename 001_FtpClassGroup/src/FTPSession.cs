@@ -1219,7 +1219,7 @@ namespace FtpClassGroup
 				if (File.Exists(text))
 				{
 					FileInfo fileInfo = new FileInfo(text);
-					if ((fileInfo.Attributes & FileAttributes.ReadOnly) == FileAttributes.ReadOnly || !this.InRootPath(text))
+					if (fileInfo.Attributes == FileAttributes.ReadOnly || !this.InRootPath(text))
 					{
 						this.showMessage("550 " + ftpFile + ": Access is denied.");
 					}else{
