@@ -950,7 +950,7 @@ namespace FtpClassGroup
 				}
 				else
 				{
-					text = (this.currentPath.Replace(ftpPath, "") + "\\" + ftpPath).Replace("\\\\", "\\");
+					text = (this.currentPath + "\\" + ftpPath).Replace("\\\\", "\\");
 				}
 				if (!text.EndsWith("\\"))
 				{
@@ -1031,7 +1031,7 @@ namespace FtpClassGroup
 				}
 				else
 				{
-					text = (this.currentPath.Replace(ftpPath, "") + "\\" + ftpPath).Replace("\\\\", "\\");
+					text = (this.currentPath + "\\" + ftpPath).Replace("\\\\", "\\");
 				}
 				if (text.EndsWith("\\"))
 				{

@@ -106,6 +106,8 @@ namespace MoreDNC.Tests
                 Assert.StartsWith("230", ftp.Cmd("USER anonymous"));
                 Assert.StartsWith("550", ftp.Cmd("CWD missing"));
                 Assert.StartsWith("250", ftp.Cmd("CWD sub\\deeper"));
+                Assert.StartsWith("257", ftp.Cmd("XMKD deep"));
+                Assert.True(Directory.Exists(Path.Combine(root, "sub", "deeper", "deep")));
                 Assert.StartsWith("250", ftp.Cmd("CDUP"));
                 Assert.Contains("sub", ftp.Cmd("PWD"));
                 Assert.DoesNotContain("deeper", ftp.Cmd("PWD"));
