@@ -851,7 +851,7 @@ namespace MoreDNC
                     // split across packets or lines is read whole and the next one is left for
                     // the next call.
                     List<byte> ReplyBytes = new List<byte>();
-                    while (Tcpsock.Available != 0 || (returnMsg != "" && !ReplyEnd(returnMsg)))
+                    while (Tcpsock.Available != 0 || returnMsg != "")
                     {
 
                         //讀取
