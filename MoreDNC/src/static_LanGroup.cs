@@ -30,9 +30,9 @@ public static class static_LanGroup
     public static frmMainSET Main1;
     public static MsCommInfo MsCommInfo1;
 
-    public static string[] MsCommOpen = new string[255];
-    public static string[] MsCommNetOpen = new string[255];
-    public static string[] AutoMsCommOpen = new string[255];
+    public static string[] MsCommOpen = new string[MsNumber];
+    public static string[] MsCommNetOpen = new string[MsNumber];
+    public static string[] AutoMsCommOpen = new string[MsNumber];
 
     public static string language;
     public static setMscomm[] Mscomm1;
@@ -54,7 +54,7 @@ public static class static_LanGroup
         string filename = null;
         try
         {
-            parts = pathstr.ToString().Split('\\');
+            parts = pathstr.Split('\\');
             i = parts.Length - 1;
 
             for (; i >= 0; i--)
@@ -221,7 +221,7 @@ public static class static_LanGroup
             return 0;
         }
         // Null gives 0, otherwise the plain character count.
-        return int.Parse(str.Length.ToString());
+        return str.Length;
     }
 
     /// <summary>
@@ -490,7 +490,7 @@ public static class static_LanGroup
         try
         {
             // Covers all 255 slots of MsCommOpen, one for each MsNumber.
-            for (i = 0; i <= 254; i++)
+            for (i = 0; i <= MsNumber - 1; i++)
             {
                 if (MsCommOpen[i] == name)
                 {
@@ -520,7 +520,7 @@ public static class static_LanGroup
         int i = 0;
         try
         {
-            for (i = 0; i <= 254; i++)
+            for (i = 0; i <= MsNumber - 1; i++)
             {
                 if (MsCommNetOpen[i] == name)
                 {
@@ -544,13 +544,13 @@ public static class static_LanGroup
     /// Probes for the Setting2 column: if the select fails, the column is assumed missing and added
     /// as Long. A failure while adding is not caught here.
     /// </summary>
-    public static void ADDDB(OleDbConnection obj)
+    public static void ADDDB(OleDbConnection connection)
     {
         //檢查SetFtpServer資料表結構
         OleDbCommand dCmd1;
         string Sql2;
         Sql2 = "SELECT Setting2 From SetFtpServer";
-        dCmd1 = new OleDbCommand(Sql2, obj);
+        dCmd1 = new OleDbCommand(Sql2, connection);
         try
         {
             // The probe reader only exists to trigger the exception, and is closed at once.
@@ -560,7 +560,7 @@ public static class static_LanGroup
         catch (Exception)
         {
             Sql2 = "Alter Table SetFtpServer Add Setting2 Long";
-            dCmd1 = new OleDbCommand(Sql2, obj);
+            dCmd1 = new OleDbCommand(Sql2, connection);
             dCmd1.ExecuteReader().Close();
             dCmd1.Dispose();
         }
@@ -580,7 +580,7 @@ public static class static_LanGroup
         int i = 0;
         try
         {
-            for (i = 0; i <= 254; i++)
+            for (i = 0; i <= MsNumber - 1; i++)
             {
                 if (MsCommOpen[i] == name)
                 {
@@ -610,7 +610,7 @@ public static class static_LanGroup
         int i = 0;
         try
         {
-            for (i = 0; i <= 254; i++)
+            for (i = 0; i <= MsNumber - 1; i++)
             {
                 if (MsCommNetOpen[i] == name)
                 {
@@ -639,7 +639,7 @@ public static class static_LanGroup
         int i = 0;
         try
         {
-            for (i = 0; i <= 254; i++)
+            for (i = 0; i <= MsNumber - 1; i++)
             {
                 if (MsCommOpen[i] == "" || MsCommOpen[i] == null)
                 {
@@ -668,7 +668,7 @@ public static class static_LanGroup
         int i = 0;
         try
         {
-            for (i = 0; i <= 254; i++)
+            for (i = 0; i <= MsNumber - 1; i++)
             {
                 if (MsCommNetOpen[i] == "" || MsCommNetOpen[i] == null)
                 {
@@ -690,7 +690,7 @@ public static class static_LanGroup
 
     public static string[] GetDncName()
     {
-        string Temp11 = null;
+        string names = null;
         string[] Dncs = null;
         OleDbCommand sCmd;
         OleDbDataReader sDr;
@@ -700,15 +700,15 @@ public static class static_LanGroup
             sDr = sCmd.ExecuteReader();
             while (sDr.Read())
             {
-                Temp11 += sDr["Name"] + "\u0011";
+                names += sDr["Name"] + "\u0011";
             }
             sDr.Dispose();
             sCmd.Dispose();
-            if (Temp11 != "" && Temp11 != null)
+            if (names != "" && names != null)
             {
                 // Removes the trailing separator so that Split yields no empty last entry.
-                Temp11 = Temp11.Substring(0, Temp11.Length - 1);
-                Dncs = Temp11.Split('\u0011');
+                names = names.Substring(0, names.Length - 1);
+                Dncs = names.Split('\u0011');
             }
 
             return Dncs;
@@ -726,11 +726,11 @@ public static class static_LanGroup
     /// <summary>
     /// 單純取得IP
     /// </summary>
-    /// <param name="obj"></param>
+    /// <param name="endPoint"></param>
     /// <returns></returns>
-    public static string Return_IP(IPEndPoint obj)
+    public static string Return_IP(IPEndPoint endPoint)
     {
-        return obj.Address.ToString();
+        return endPoint.Address.ToString();
     }
 
     #endregion
