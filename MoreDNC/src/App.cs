@@ -25,11 +25,11 @@ namespace MoreDNC
         /// Fixed 255-slot table; the index of each entry matches the slot found by
         /// static_LanGroup.ONMsComm for the same port name in MsCommOpen.
         /// </summary>
-        public static MsComm[] NewMsComm = new MsComm[255];
+        public static MsComm[] NewMsComm = new MsComm[static_LanGroup.MsNumber];
         /// <summary>
         /// Network counterpart of NewMsComm, indexed in step with static_LanGroup.MsCommNetOpen.
         /// </summary>
-        public static NetWoriDIR[] NewMsCommNet = new NetWoriDIR[255];
+        public static NetWoriDIR[] NewMsCommNet = new NetWoriDIR[static_LanGroup.MsNumber];
 
         /// <summary>
         /// Single shared connection opened by static_LanGroup.DBConnect; every reader in the
