@@ -67,7 +67,7 @@ namespace MoreDNC
         private string GoFocusList;
         private bool FtpServerOpen = false;
         private TcpListener tcpListener;
-        private FTPSession FtpServerGroup;
+        private FTPSession ftpSession;
         private ListViewItem lvItem;
         #endregion
 
@@ -718,7 +718,6 @@ namespace MoreDNC
         /// </summary>
         private void buttonAdd_Click(object sender, System.EventArgs e)
         {
-            int j = listView1.Items.Count;
             MsCommInfo MsCommInfo1 = null;
             MsCommInfo1 = new MsCommInfo();
             MsCommInfo1.Edit_Or_ADD = "add";
@@ -1229,9 +1228,7 @@ namespace MoreDNC
                 }
                 // The window icon is taken from the file at sSetting4 when that file exists;
                 // otherwise the designer icon stays.
-                Program.LanDNCSysDat DSys;
-                DSys = new Program.LanDNCSysDat();
-                DSys = Program.LoadDataPath();
+                Program.LanDNCSysDat DSys = Program.LoadDataPath();
                 String filepath = DSys.sSetting4.ToString();
                 if (File.Exists(filepath))
                     this.Icon = System.Drawing.Icon.ExtractAssociatedIcon(filepath);
@@ -1561,7 +1558,7 @@ namespace MoreDNC
             OleDbDataReader objConDr = null;
             // The station table is replaced with a fresh 255-slot array on every reload, so
             // entries read before this call are dropped.
-            LanGroup.Mscomm1 = new setMscomm[255];
+            LanGroup.Mscomm1 = new setMscomm[LanGroup.MsNumber];
             try
             {
                 //結果集
@@ -1619,35 +1616,34 @@ namespace MoreDNC
             int i=0;
             try
             {
-                int j = 0;
-                j = comboBox1.SelectedIndex;
+                int previousIndex = comboBox1.SelectedIndex;
                 comboBox1.Items.Clear();
-                string[] DncName = LanGroup.GetDncName();
-                if (DncName != null)
+                string[] DncNames = LanGroup.GetDncName();
+                if (DncNames != null)
                 {
 
 
-                    for (i = 0; i <= DncName.GetUpperBound(0); i++)
+                    for (i = 0; i <= DncNames.GetUpperBound(0); i++)
                     {
-                        comboBox1.Items.Add(DncName[i]);
+                        comboBox1.Items.Add(DncNames[i]);
                     }
                     // A previous selection of 0 or none starts at the first name. Any other
                     // previous index is restored as it was.
-                    if (j == 0 || j == -1)
+                    if (previousIndex == 0 || previousIndex == -1)
                     {
                         // An upper bound of -1 means the name array is empty, so nothing is
                         // selected.
-                        if (DncName.GetUpperBound(0) != -1)
+                        if (DncNames.GetUpperBound(0) != -1)
                         {
                             comboBox1.SelectedIndex = 0;
                         }
                     }
                     else
                     {
-                        comboBox1.SelectedIndex = j;
+                        comboBox1.SelectedIndex = previousIndex;
                     }
                 }
-                DncName = null;
+                DncNames = null;
             }
             finally
             {
@@ -1666,15 +1662,15 @@ namespace MoreDNC
         /// <summary>
         /// 刪除資料表
         /// </summary>
-        /// <param name="str">名稱</param>
-        /// <param name="obj">連線物件</param>
-        private void DELDncName(string str, OleDbConnection obj)
+        /// <param name="dncName">名稱</param>
+        /// <param name="connection">連線物件</param>
+        private void DELDncName(string dncName, OleDbConnection connection)
         {
             try
             {
                 string Del = "Delete * From MsCom Where name=?";
-                OleDbCommand objCom = new OleDbCommand(Del, obj);
-                objCom.Parameters.AddWithValue("@name", str ?? "");
+                OleDbCommand objCom = new OleDbCommand(Del, connection);
+                objCom.Parameters.AddWithValue("@name", dncName ?? "");
                 objCom.ExecuteReader().Close();
                 objCom.Dispose();
             }
@@ -1695,7 +1691,6 @@ namespace MoreDNC
             try
             {
                 
-                string opStr = "";//選取字串
 
                 // The MsComm_ names are separate from the MsCommSET_ names, so saving all
                 // positions does not overwrite this window's own saved position.
@@ -1718,8 +1713,6 @@ namespace MoreDNC
                         Interaction.SaveSetting("MsComm_Point_Y", "Settings", "DNC" + DncName, Program.NewMsComm[index].Location.Y.ToString());
                         Interaction.SaveSetting("MsComm_Point_Width", "Settings", "DNC" + DncName, Program.NewMsComm[index].Width.ToString());
                         Interaction.SaveSetting("MsComm_Point_Hegiht", "Settings", "DNC" + DncName, Program.NewMsComm[index].Height.ToString());
-
-                        opStr = opStr + listView1.Items[i].SubItems[LanGroup.GetListCol(listView1, "名稱")].Text.ToString() + ",";
                     }
                 }
 
@@ -1735,7 +1728,6 @@ namespace MoreDNC
                         Interaction.SaveSetting("NetWorkDir_Y", "Settings", "DNC" + DncName, Program.NewMsCommNet[index].Location.Y.ToString());
                         Interaction.SaveSetting("NetWorkDir_Width", "Settings", "DNC" + DncName, Program.NewMsCommNet[index].Width.ToString());
                         Interaction.SaveSetting("NetWorkDir_Hegiht", "Settings", "DNC" + DncName, Program.NewMsCommNet[index].Height.ToString());
-                        opStr = opStr + listView2.Items[i].SubItems[LanGroup.GetListCol(listView2, "名稱")].Text.ToString() + ",";
                     }
                 }
                 MessageBox.Show(Program.Msgrm.GetString("記錄所有表單座標完畢") + "...!", Program.Msgrm.GetString("訊息"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -1790,9 +1782,9 @@ namespace MoreDNC
                 // both of their parts are stored.
                 string tX = Interaction.GetSetting("MsCommSET_Point_X", "Settings", "Main", "N");
                 string tY = Interaction.GetSetting("MsCommSET_Point_Y", "Settings", "Main", "N");
-                string Width = Interaction.GetSetting("MsCommSET_Width", "Settings", "Main", "N");
-                string Height = Interaction.GetSetting("MsCommSET_Height", "Settings", "Main", "N");
-                string SplitterDistance = Interaction.GetSetting("MsCommSET_SplitterDistance", "Settings", "Main", "N");
+                string tWidth = Interaction.GetSetting("MsCommSET_Width", "Settings", "Main", "N");
+                string tHeight = Interaction.GetSetting("MsCommSET_Height", "Settings", "Main", "N");
+                string tSplitterDistance = Interaction.GetSetting("MsCommSET_SplitterDistance", "Settings", "Main", "N");
 
                 if (tX != "N" && tY != "N")
                 {
@@ -1800,20 +1792,20 @@ namespace MoreDNC
                     // the catch in Load, which closes the window.
                     this.Location = new System.Drawing.Point(int.Parse(tX), int.Parse(tY));
                 }
-                if (Width != "N" && Height != "N")
+                if (tWidth != "N" && tHeight != "N")
                 {
-                    this.Size = new System.Drawing.Size(int.Parse(Width), int.Parse(Height));
+                    this.Size = new System.Drawing.Size(int.Parse(tWidth), int.Parse(tHeight));
                 }
-                if (SplitterDistance != "N")
+                if (tSplitterDistance != "N")
                 {
-                    this.splitContainer1.SplitterDistance = int.Parse(SplitterDistance);
+                    this.splitContainer1.SplitterDistance = int.Parse(tSplitterDistance);
                 }
 
                 tX = null;
                 tY = null;
-                Width = null;
-                Height = null;
-                SplitterDistance = null;
+                tWidth = null;
+                tHeight = null;
+                tSplitterDistance = null;
 
             }
             finally
@@ -2262,12 +2254,10 @@ namespace MoreDNC
 
             if (GoFocusList == "listView2" )
             {
-                int _listViewIndex = listView2.FocusedItem.Index;
                 form.DncName = listView2.FocusedItem.SubItems[1].Text.ToString();
             }
             else
             {
-                int _listViewIndex = listView1.FocusedItem.Index;
                 form.DncName = listView1.FocusedItem.SubItems[1].Text.ToString();
             }
             form.ShowDialog();
@@ -2340,27 +2330,25 @@ namespace MoreDNC
                     Module1.SystemEnd = false;
                     FtpServerOpen = true;
                     
-                    SetFtpS SFtpS;
-                    SFtpS = new SetFtpS();
-                    SFtpS = LanGroup.ReadFtpServer();
-                    int cnt = 0;
-                    string hn = Dns.GetHostName();
-                    // cnt ends at the position of the local address that equals the configured IP.
-                    // If none matches, cnt equals the address count, no listener is started and
-                    // the server stays closed.
-                    foreach (IPAddress address in Dns.GetHostEntry(hn).AddressList)
+                    SetFtpS SFtpS = LanGroup.ReadFtpServer();
+                    int addressIndex = 0;
+                    string hostName = Dns.GetHostName();
+                    // addressIndex ends at the position of the local address that equals the
+                    // configured IP. If none matches, it equals the address count, no listener is
+                    // started and the server stays closed.
+                    foreach (IPAddress address in Dns.GetHostEntry(hostName).AddressList)
                     {
 
                         if (address.ToString() == SFtpS.IP)
                         {
                             break;
                         }
-                        cnt++;
+                        addressIndex++;
                     }
 
-                    if (cnt < Dns.GetHostEntry(hn).AddressList.Length)
+                    if (addressIndex < Dns.GetHostEntry(hostName).AddressList.Length)
                     {
-                        IPAddress IP = Dns.GetHostEntry(hn).AddressList[cnt];
+                        IPAddress IP = Dns.GetHostEntry(hostName).AddressList[addressIndex];
                         // The configured port is parsed as an int, so a non-numeric value throws
                         // into the catch, which resets the state.
                         tcpListener = new TcpListener(IP, int.Parse(SFtpS.Port));
@@ -2492,9 +2480,7 @@ namespace MoreDNC
             Socket MySocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
             try
             {
-                SetFtpS SFtpS;
-                SFtpS = new SetFtpS();
-                SFtpS = LanGroup.ReadFtpServer();
+                SetFtpS SFtpS = LanGroup.ReadFtpServer();
                 // The loop runs until SystemEnd is set or AcceptSocket throws. Each accepted
                 // client is handled by its own FTPSession on a new thread.
                 while (true)
@@ -2503,25 +2489,25 @@ namespace MoreDNC
                     if (Module1.SystemEnd )
                         break;
                     
-                    FtpServerGroup = new FTPSession(tcpListener);
+                    ftpSession = new FTPSession(tcpListener);
                     // AcceptSocket blocks this thread until a client connects.
-                    FtpServerGroup.ClientSockets = tcpListener.AcceptSocket();
-                    FtpServerGroup.HostIP = SFtpS.IP;
-                    FtpServerGroup.DirPath = SFtpS.Path;
-                    FtpServerGroup.DIRMODE = SFtpS.Mode;
+                    ftpSession.ClientSockets = tcpListener.AcceptSocket();
+                    ftpSession.HostIP = SFtpS.IP;
+                    ftpSession.DirPath = SFtpS.Path;
+                    ftpSession.DIRMODE = SFtpS.Mode;
                     // Setting1 turns the fixed data-port mode on or off, and Setting2 supplies
-                    // that port number. Both are parsed here, so invalid text ends the loop.
-                    if (bool.Parse(SFtpS.Setting1.ToString()))
+                    // that port number.
+                    if (SFtpS.Setting1)
                     {
-                        FtpServerGroup.PortMode20 = true;
-                        FtpServerGroup.PortNum = long.Parse(SFtpS.Setting2.ToString());
+                        ftpSession.PortMode20 = true;
+                        ftpSession.PortNum = SFtpS.Setting2;
                     }
                     else
                     {
-                        FtpServerGroup.PortMode20 = false;
+                        ftpSession.PortMode20 = false;
                     }
 
-                    pThread = new Thread(new ThreadStart(FtpServerGroup.ProcessRequest));
+                    pThread = new Thread(new ThreadStart(ftpSession.ProcessRequest));
                     pThread.Start();
                 }
 
