@@ -718,8 +718,7 @@ namespace MoreDNC
         /// </summary>
         private void buttonAdd_Click(object sender, System.EventArgs e)
         {
-            MsCommInfo MsCommInfo1 = null;
-            MsCommInfo1 = new MsCommInfo();
+            MsCommInfo MsCommInfo1 = new MsCommInfo();
             MsCommInfo1.Edit_Or_ADD = "add";
             MsCommInfo1.DncName = "";
             MsCommInfo1.EditName = true;
@@ -1133,8 +1132,7 @@ namespace MoreDNC
                 if (listView1.FocusedItem == null)
                     listView1.Focus();
                 int _listViewIndex = listView1.FocusedItem.Index;
-                MsCommInfo MsCommInfo1 = null;
-                MsCommInfo1 = new MsCommInfo();
+                MsCommInfo MsCommInfo1 = new MsCommInfo();
                 MsCommInfo1.Edit_Or_ADD = "edit";
 
                 // A beige row means the station's window is open, and the dialog is then told not
@@ -2132,8 +2130,7 @@ namespace MoreDNC
                      listView1.Focus();
 
                 int _listViewIndex=0;
-                MsCommInfo MsCommInfo1 = null;
-                MsCommInfo1 = new MsCommInfo();
+                MsCommInfo MsCommInfo1 = new MsCommInfo();
                 MsCommInfo1.Edit_Or_ADD = "edit";
 
                 if (GoFocusList == "listView2" )
@@ -2637,8 +2634,7 @@ namespace MoreDNC
                 if (listView2.FocusedItem == null)
                     listView2.Focus();
                 int _listViewIndex = listView2.FocusedItem.Index;
-                MsCommInfo MsCommInfo1 = null;
-                MsCommInfo1 = new MsCommInfo();
+                MsCommInfo MsCommInfo1 = new MsCommInfo();
                 MsCommInfo1.Edit_Or_ADD = "edit";
 
                 // A beige row is an open station, and its name is then locked in the dialog.
@@ -2690,8 +2686,7 @@ namespace MoreDNC
         private void listView1_DoubleClick(object sender, EventArgs e)
         {
             int _listViewIndex=0;
-            MsCommInfo MsCommInfo1 = null;
-            MsCommInfo1 = new MsCommInfo();
+            MsCommInfo MsCommInfo1 = new MsCommInfo();
             MsCommInfo1.Edit_Or_ADD = "edit";
 
 
