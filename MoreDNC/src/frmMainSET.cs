@@ -1181,48 +1181,48 @@ namespace MoreDNC
         }
         public void frmMain_Languages(string Languagesstr)
         {
-            ResourceManager Msgrmi = null;
+            ResourceManager formRm = null;
             try
             {
                 // Any unrecognised language string falls back to the Traditional Chinese
                 // resources.
                 if (Languagesstr == "Chinese(Traditional)")//zh-TW
                 {
-                    Msgrmi = new ResourceManager("MoreDNC.Languages.frmMain.Resource_frmMain_TW", Assembly.GetExecutingAssembly());
+                    formRm = new ResourceManager("MoreDNC.Languages.frmMain.Resource_frmMain_TW", Assembly.GetExecutingAssembly());
                     // Program.Msgrm is replaced here, so every later message box uses the newly
                     // chosen language.
                     Program.Msgrm = new ResourceManager("MoreDNC.Languages.Message.ResourceTW", Assembly.GetExecutingAssembly());
                 }
                 else if (Languagesstr == "Chinese(Simplified)")//zh-CN
                 {
-                    Msgrmi = new ResourceManager("MoreDNC.Languages.frmMain.Resource_frmMain_CH", Assembly.GetExecutingAssembly());
+                    formRm = new ResourceManager("MoreDNC.Languages.frmMain.Resource_frmMain_CH", Assembly.GetExecutingAssembly());
                     Program.Msgrm = new ResourceManager("MoreDNC.Languages.Message.ResourceCH", Assembly.GetExecutingAssembly());
                 }
                 else if (Languagesstr == "English")//En
                 {
-                    Msgrmi = new ResourceManager("MoreDNC.Languages.frmMain.Resource_frmMain_EN", Assembly.GetExecutingAssembly());
+                    formRm = new ResourceManager("MoreDNC.Languages.frmMain.Resource_frmMain_EN", Assembly.GetExecutingAssembly());
                     Program.Msgrm = new ResourceManager("MoreDNC.Languages.Message.ResourceEN", Assembly.GetExecutingAssembly());
                 }
                 else
                 {
-                    Msgrmi = new ResourceManager("MoreDNC.Languages.frmMain.Resource_frmMain_TW", Assembly.GetExecutingAssembly());
+                    formRm = new ResourceManager("MoreDNC.Languages.frmMain.Resource_frmMain_TW", Assembly.GetExecutingAssembly());
                     Program.Msgrm = new ResourceManager("MoreDNC.Languages.Message.ResourceTW", Assembly.GetExecutingAssembly());
                 }
-                this.Text = Msgrmi.GetString("frmMainSet");
-                this.button3.Text = Msgrmi.GetString("button3");
-                this.groupBox1.Text = Msgrmi.GetString("groupBox1");
-                this.groupBox2.Text = Msgrmi.GetString("groupBox2");
-                this.groupBox3.Text = Msgrmi.GetString("groupBox3");
+                this.Text = formRm.GetString("frmMainSet");
+                this.button3.Text = formRm.GetString("button3");
+                this.groupBox1.Text = formRm.GetString("groupBox1");
+                this.groupBox2.Text = formRm.GetString("groupBox2");
+                this.groupBox3.Text = formRm.GetString("groupBox3");
                 // The status text follows the current FTP server state, so switching languages
                 // does not reset it.
                 if (!FtpServerOpen)
                 {
-                    this.toolStripStatusLabel1.Text = Msgrmi.GetString("toolStripStatusLabel1Close");
+                    this.toolStripStatusLabel1.Text = formRm.GetString("toolStripStatusLabel1Close");
                 }
 
                 else
                 {
-                    this.toolStripStatusLabel1.Text = Msgrmi.GetString("toolStripStatusLabel1Open");
+                    this.toolStripStatusLabel1.Text = formRm.GetString("toolStripStatusLabel1Open");
                 }
                 // The window icon is taken from the file at sSetting4 when that file exists;
                 // otherwise the designer icon stays.
@@ -1231,30 +1231,30 @@ namespace MoreDNC
                 if (File.Exists(filepath))
                     this.Icon = System.Drawing.Icon.ExtractAssociatedIcon(filepath);
                 
-                this.toolStripButton1.ToolTipText = Msgrmi.GetString("toolStripButton1");
-                this.toolStripButton2.ToolTipText = Msgrmi.GetString("toolStripButton2");
-                this.toolStripButton5.ToolTipText = Msgrmi.GetString("toolStripButton5");
-                this.toolStripButton7.ToolTipText = Msgrmi.GetString("toolStripButton7");
+                this.toolStripButton1.ToolTipText = formRm.GetString("toolStripButton1");
+                this.toolStripButton2.ToolTipText = formRm.GetString("toolStripButton2");
+                this.toolStripButton5.ToolTipText = formRm.GetString("toolStripButton5");
+                this.toolStripButton7.ToolTipText = formRm.GetString("toolStripButton7");
 
-                this.toolStripMenuItem1.Text = Msgrmi.GetString("MenuItem1");
-                this.toolStripMenuItem3.Text = Msgrmi.GetString("MenuItem3");
+                this.toolStripMenuItem1.Text = formRm.GetString("MenuItem1");
+                this.toolStripMenuItem3.Text = formRm.GetString("MenuItem3");
 
                 // These fixed column indexes require SetlistView and SetlistViewNetwork to have
                 // added their columns first. Load calls them before TestLanguages for that reason.
-                listView1.Columns[1].Text = Msgrmi.GetString("Col名稱");
+                listView1.Columns[1].Text = formRm.GetString("Col名稱");
                 // The serial port column keeps the same caption in every language.
                 listView1.Columns[3].Text = "COM";
-                listView1.Columns[4].Text = Msgrmi.GetString("Col速度");
-                listView1.Columns[5].Text = Msgrmi.GetString("Col同位位元");
-                listView1.Columns[6].Text = Msgrmi.GetString("Col傳輸");
-                listView1.Columns[7].Text = Msgrmi.GetString("Col停止");
-                listView1.Columns[10].Text = Msgrmi.GetString("Col目錄路徑");
+                listView1.Columns[4].Text = formRm.GetString("Col速度");
+                listView1.Columns[5].Text = formRm.GetString("Col同位位元");
+                listView1.Columns[6].Text = formRm.GetString("Col傳輸");
+                listView1.Columns[7].Text = formRm.GetString("Col停止");
+                listView1.Columns[10].Text = formRm.GetString("Col目錄路徑");
 
-                listView2.Columns[1].Text = Msgrmi.GetString("Col名稱");
-                listView2.Columns[2].Text = Msgrmi.GetString("Col伺服IP");
-                listView2.Columns[3].Text = Msgrmi.GetString("Col伺服PORT");
-                listView2.Columns[4].Text = Msgrmi.GetString("Col模式");
-                listView2.Columns[5].Text = Msgrmi.GetString("Col目錄路徑");
+                listView2.Columns[1].Text = formRm.GetString("Col名稱");
+                listView2.Columns[2].Text = formRm.GetString("Col伺服IP");
+                listView2.Columns[3].Text = formRm.GetString("Col伺服PORT");
+                listView2.Columns[4].Text = formRm.GetString("Col模式");
+                listView2.Columns[5].Text = formRm.GetString("Col目錄路徑");
 
             }
             catch (Exception ex)
@@ -2398,7 +2398,7 @@ namespace MoreDNC
         /// </summary>
         private void Buttonlanguage(bool mode,string IP,string PORT)
         {
-            ResourceManager Msgrmi = null;
+            ResourceManager formRm = null;
             
             try
             {
@@ -2406,31 +2406,31 @@ namespace MoreDNC
                 // any unknown value.
                 if (LanGroup.language == "Chinese(Traditional)")//zh-TW
                 {
-                    Msgrmi = new ResourceManager("MoreDNC.Languages.frmMain.Resource_frmMain_TW", Assembly.GetExecutingAssembly());
+                    formRm = new ResourceManager("MoreDNC.Languages.frmMain.Resource_frmMain_TW", Assembly.GetExecutingAssembly());
 
                 }
                 else if (LanGroup.language == "Chinese(Simplified)")//zh-CN
                 {
-                    Msgrmi = new ResourceManager("MoreDNC.Languages.frmMain.Resource_frmMain_CH", Assembly.GetExecutingAssembly());
+                    formRm = new ResourceManager("MoreDNC.Languages.frmMain.Resource_frmMain_CH", Assembly.GetExecutingAssembly());
 
                 }
                 else if (LanGroup.language == "English")//En
                 {
-                    Msgrmi = new ResourceManager("MoreDNC.Languages.frmMain.Resource_frmMain_EN", Assembly.GetExecutingAssembly());
+                    formRm = new ResourceManager("MoreDNC.Languages.frmMain.Resource_frmMain_EN", Assembly.GetExecutingAssembly());
 
                 }
                 else
                 {
-                    Msgrmi = new ResourceManager("MoreDNC.Languages.frmMain.Resource_frmMain_TW", Assembly.GetExecutingAssembly());
+                    formRm = new ResourceManager("MoreDNC.Languages.frmMain.Resource_frmMain_TW", Assembly.GetExecutingAssembly());
                 }
                 if (!mode )
                 {
-                    this.toolStripStatusLabel1.Text = Msgrmi.GetString("toolStripStatusLabel1Close");
+                    this.toolStripStatusLabel1.Text = formRm.GetString("toolStripStatusLabel1Close");
                 }
 
                 else
                 {
-                    this.toolStripStatusLabel1.Text = Msgrmi.GetString("toolStripStatusLabel1Open");
+                    this.toolStripStatusLabel1.Text = formRm.GetString("toolStripStatusLabel1Open");
 
                 }
 
@@ -2441,7 +2441,7 @@ namespace MoreDNC
             }
             finally
             {
-                Msgrmi = null;
+                formRm = null;
                 GC.Collect();
             }
         }
