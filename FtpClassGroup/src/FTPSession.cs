@@ -528,9 +528,7 @@ namespace FtpClassGroup
 			{
 				Socket socket = null;
 				Thread currentThread = Thread.CurrentThread;
-				object obj = currentThread;
-				Monitor.Enter(obj);
-				try
+				lock (currentThread)
 				{
 					if (Operators.CompareString(this.VFS.Mode, "PORT", false) == 0)
 					{
@@ -579,10 +577,6 @@ namespace FtpClassGroup
 						socket = this.PASVListener.AcceptSocket();
 					}
 					result = socket;
-				}
-				finally
-				{
-					Monitor.Exit(obj);
 				}
 			}
 			catch (Exception projectError)
@@ -719,20 +713,13 @@ namespace FtpClassGroup
                 {
                     bytes = Encoding.Default.GetBytes(Msg + "\r\n");
                 }
-				Thread thread = currentThread;
-				object obj = thread;
-				Monitor.Enter(obj);
-				try
+				lock (currentThread)
 				{
 					if (this.MessageStrEvent != null)
 					{
 						this.MessageStrEvent("Server_sendStr-->\u000B" + Module1.Return_IP((IPEndPoint)this.clientSocket.RemoteEndPoint) + "\u000B" + Msg);
 					}
 					this.clientSocket.Send(bytes, 0, bytes.Length, SocketFlags.None);
-				}
-				finally
-				{
-					Monitor.Exit(obj);
 				}
 				if (Msg.StartsWith("550"))
 				{
@@ -862,20 +849,13 @@ namespace FtpClassGroup
 			{
 				byte[] bytes = Encoding.Default.GetBytes(Msg);
 				Thread currentThread = Thread.CurrentThread;
-				Thread thread = currentThread;
-				object obj = thread;
-				Monitor.Enter(obj);
-				try
+				lock (currentThread)
 				{
 					Sock.Send(bytes, bytes.Length, SocketFlags.None);
 					if (this.MessageStrEvent != null)
 					{
 						this.MessageStrEvent("Server_sendData\u000B" + Module1.Return_IP((IPEndPoint)this.clientSocket.RemoteEndPoint) + "\u000B" + Msg);
 					}
-				}
-				finally
-				{
-					Monitor.Exit(obj);
 				}
 			}
 			catch (Exception projectError)
@@ -1277,17 +1257,10 @@ namespace FtpClassGroup
                    		strFileList = this.GetDirMS_DOS(fileEntries, showDetail, strDir); 
                 	}
 					Thread currentThread = Thread.CurrentThread;
-					Thread thread = currentThread;
-					object obj = thread;
-					Monitor.Enter(obj);
-					try
+					lock (currentThread)
 					{
 						this.showData(strFileList);
 						this.showMessage("226 Transfer complete.");
-					}
-					finally
-					{
-						Monitor.Exit(obj);
 					}
 				}else{
 					this.showMessage("550 " + strDir + " is not a valid file or directory.");
@@ -1962,31 +1935,30 @@ namespace FtpClassGroup
 				BinaryWriter streamW = this.GetStreamW(text);
 				if (streamW != null)
 				{
-					Thread thread = currentThread;
-					object obj = thread;
-					Monitor.Enter(obj);
 					try
 					{
-						this.showMessage("150  '" + text.Replace("\\", "/").ToUpper() + "' file ready to receive in IMAGE / Binary mode");
-						dataConnection = this.GetDataConnection();
-						if (streamW != null && dataConnection != null)
+						lock (currentThread)
 						{
-							int currRead = 1;
-							while (currRead > 0)
+							this.showMessage("150  '" + text.Replace("\\", "/").ToUpper() + "' file ready to receive in IMAGE / Binary mode");
+							dataConnection = this.GetDataConnection();
+							if (streamW != null && dataConnection != null)
 							{
-								byte[] buf = new byte[8193];
-								currRead = dataConnection.Receive(buf);
-								streamW.Write(buf, 0, currRead);
+								int currRead = 1;
+								while (currRead > 0)
+								{
+									byte[] buf = new byte[8193];
+									currRead = dataConnection.Receive(buf);
+									streamW.Write(buf, 0, currRead);
+								}
+								dataConnection.Shutdown(SocketShutdown.Both);
+								dataConnection.Close();
+								streamW.Close();
+								this.showMessage("226 Transfer finished successfully.");
 							}
-							dataConnection.Shutdown(SocketShutdown.Both);
-							dataConnection.Close();
-							streamW.Close();
-							this.showMessage("226 Transfer finished successfully.");
 						}
 					}
 					finally
 					{
-						Monitor.Exit(obj);
 						streamW.Close();
 					}
 				}
@@ -2019,35 +1991,34 @@ namespace FtpClassGroup
 				binaryReader = this.GetStreamR(text);
 				if (binaryReader != null)
 				{
-					Thread thread = currentThread;
-					object obj = thread;
-					Monitor.Enter(obj);
 					try
 					{
-						this.showMessage("150  '" + text.Replace("\\", "/").ToUpper() + "' file ready to receive in IMAGE / Binary mode");
-						socket = this.GetDataConnection();
-						if (binaryReader != null && socket != null)
+						lock (currentThread)
 						{
-							int num7 = 1;
-							while (num7 > 0)
+							this.showMessage("150  '" + text.Replace("\\", "/").ToUpper() + "' file ready to receive in IMAGE / Binary mode");
+							socket = this.GetDataConnection();
+							if (binaryReader != null && socket != null)
 							{
-								byte[] destinationArray = new byte[10001];
-								num7 = binaryReader.Read(destinationArray, 0, destinationArray.Length);
-								if (!socket.Connected)
+								int num7 = 1;
+								while (num7 > 0)
 								{
-									break;
+									byte[] destinationArray = new byte[10001];
+									num7 = binaryReader.Read(destinationArray, 0, destinationArray.Length);
+									if (!socket.Connected)
+									{
+										break;
+									}
+									socket.Send(destinationArray, num7, SocketFlags.None);
 								}
-								socket.Send(destinationArray, num7, SocketFlags.None);
+								socket.Shutdown(SocketShutdown.Both);
+								socket.Close();
+								binaryReader.Close();
+								this.showMessage("226 Transfer finished successfully.");
 							}
-							socket.Shutdown(SocketShutdown.Both);
-							socket.Close();
-							binaryReader.Close();
-							this.showMessage("226 Transfer finished successfully.");
 						}
 					}
 					finally
 					{
-						Monitor.Exit(obj);
 						binaryReader.Close();
 					}
 				}
