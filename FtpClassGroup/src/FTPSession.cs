@@ -235,27 +235,26 @@ namespace FtpClassGroup
 
 		public void ProcessRequest()
 		{
-			byte[] array = new byte[129];
-			string text = null;
-			string text2 = null;
-			string str = DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString();
-			string text3 = string.Concat(new string[]
+			byte[] receiveBuffer = new byte[129];
+			string command = null;
+			string connectTime = DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString();
+			string welcome = string.Concat(new string[]
             {
                 "220-VINCA FTP Server (Version ",
                 "1.0.0",
                 ") ",
-                str,
+                connectTime,
                 "\r\n220 Welcome to VINCA FTP Server"
             });
 			if (this.MessageStrEvent != null)
 			{
 				this.MessageStrEvent("伺服端\u000B" + Module1.Return_IP((IPEndPoint)this.clientSocket.RemoteEndPoint) + "\u000B連入伺服器");
 			}
-			this.showMessage(text3);
+			this.showMessage(welcome);
 			Thread thread = new Thread(new ThreadStart(this.TimeClose));
 			thread.Start();
-			text2 = "";
-			while (!text2.ToLower().StartsWith("quit"))
+			command = "";
+			while (!command.ToLower().StartsWith("quit"))
 			{
 				try
 				{
@@ -263,53 +262,53 @@ namespace FtpClassGroup
 					{
 						break;
 					}
-					int size = this.clientSocket.Receive(array);
+					int size = this.clientSocket.Receive(receiveBuffer);
 					if (size == 0)
 					{
 						break;
 					}
 					if (Operators.CompareString(Module1.SystemCODE, "ANSI", false) == 0)
 					{
-						text2 = Encoding.Default.GetString(array, 0, size);
+						command = Encoding.Default.GetString(receiveBuffer, 0, size);
 					}
 					else if (Operators.CompareString(Module1.SystemCODE, "ASCII", false) == 0)
 					{
-						text2 = Encoding.ASCII.GetString(array, 0, size);
+						command = Encoding.ASCII.GetString(receiveBuffer, 0, size);
 					}
 					else if (Operators.CompareString(Module1.SystemCODE, "Big", false) == 0)
 					{
-						text2 = Encoding.BigEndianUnicode.GetString(array, 0, size);
+						command = Encoding.BigEndianUnicode.GetString(receiveBuffer, 0, size);
 					}
 					else if (Operators.CompareString(Module1.SystemCODE, "Unicode", false) == 0)
 					{
-						text2 = Encoding.Unicode.GetString(array, 0, size);
+						command = Encoding.Unicode.GetString(receiveBuffer, 0, size);
 					}
 					else if (Operators.CompareString(Module1.SystemCODE, "UTF7", false) == 0)
 					{
-						text2 = Encoding.UTF7.GetString(array, 0, size);
+						command = Encoding.UTF7.GetString(receiveBuffer, 0, size);
 					}
 					else if (Operators.CompareString(Module1.SystemCODE, "UTF8", false) == 0)
 					{
-						text2 = Encoding.UTF8.GetString(array, 0, size);
+						command = Encoding.UTF8.GetString(receiveBuffer, 0, size);
 					}
 					else if (Operators.CompareString(Module1.SystemCODE, "UTF32", false) == 0)
 					{
-						text2 = Encoding.UTF32.GetString(array, 0, size);
+						command = Encoding.UTF32.GetString(receiveBuffer, 0, size);
 					}
-					this.ftpCommand(text2);
+					this.ftpCommand(command);
 				}
 				catch (SocketException ex)
 				{
 					ProjectData.SetProjectError(ex);
 					SocketException ex2 = ex;
-					text2 = "quit";
+					command = "quit";
 					ProjectData.ClearProjectError();
 				}
 				catch (Exception projectError)
 				{
 					ProjectData.SetProjectError(projectError);
 					Exception ex3 = projectError;
-					text2 = "quit";
+					command = "quit";
 					ProjectData.ClearProjectError();
 				}
 			}
@@ -369,7 +368,7 @@ namespace FtpClassGroup
 
 		private void ftpCommand(string cmd)
 		{
-			string s = null;
+			string verb = null;
 			try
 			{
             	this.PrvftpCmd = this.PrvftpCmd + cmd;
@@ -385,11 +384,11 @@ namespace FtpClassGroup
 				}
 				cmd = cmd.Replace("\r", "");
 				cmd = cmd.Replace("\n", "");
-				string[] array = cmd.Split(new char[]
+				string[] ftpCmdtok = cmd.Split(new char[]
 				{
 					' '
 				});
-				s = array[0].ToLower().Trim();
+				verb = ftpCmdtok[0].ToLower().Trim();
 				if (Operators.CompareString(cmd, "", false) != 0)
 				{
 					if (this.MessageStrEvent != null)
@@ -401,93 +400,93 @@ namespace FtpClassGroup
 						this.MessageClientStrEvent(cmd);
 					}
 				}
-				if (!this.blnLogin && !(s.Equals("user") || s.Equals("pass") || s.Equals("quit")) && Operators.CompareString(cmd, "", false) != 0)
+				if (!this.blnLogin && !(verb.Equals("user") || verb.Equals("pass") || verb.Equals("quit")) && Operators.CompareString(cmd, "", false) != 0)
 				{
 					this.showMessage("530 Please login with USER and PASS.");
 				}
-				else if (s.Equals("user"))
+				else if (verb.Equals("user"))
 				{
-					this.User(array[1]);
+					this.User(ftpCmdtok[1]);
 				}
-				else if (s.Equals("pass"))
+				else if (verb.Equals("pass"))
 				{
-					this.pass(array[1]);
+					this.pass(ftpCmdtok[1]);
 				}
-				else if (s.Equals("quit"))
+				else if (verb.Equals("quit"))
 				{
 					this.quit();
 				}
-				else if (s.Equals("port"))
+				else if (verb.Equals("port"))
 				{
-					this.PORT(array);
+					this.PORT(ftpCmdtok);
 				}
-				else if (s.Equals("pasv"))
+				else if (verb.Equals("pasv"))
 				{
 					this.PASV(Conversions.ToString(this.PASVNumValue));
 				}
-				else if (s.Equals("list"))
+				else if (verb.Equals("list"))
 				{
-					this.list(array);
+					this.list(ftpCmdtok);
 				}
-				else if (s.Equals("nlst"))
+				else if (verb.Equals("nlst"))
 				{
-					this.nlst(array);
+					this.nlst(ftpCmdtok);
 				}
-				else if (s.Equals("cdup"))
+				else if (verb.Equals("cdup"))
 				{
 					this.cdup();
 				}
-				else if (s.Equals("cwd"))
+				else if (verb.Equals("cwd"))
 				{
-					this.cwd(array);
+					this.cwd(ftpCmdtok);
 				}
-				else if (s.Equals("pwd"))
+				else if (verb.Equals("pwd"))
 				{
 					this.pwd();
 				}
-				else if (s.Equals("xmkd"))
+				else if (verb.Equals("xmkd"))
 				{
-					this.xmkd(array);
+					this.xmkd(ftpCmdtok);
 				}
-				else if (s.Equals("xrmd"))
+				else if (verb.Equals("xrmd"))
 				{
-					this.xrmd(array);
+					this.xrmd(ftpCmdtok);
 				}
-				else if (s.Equals("dele"))
+				else if (verb.Equals("dele"))
 				{
-					this.dele(array);
+					this.dele(ftpCmdtok);
 				}
-				else if (s.Equals("noop"))
+				else if (verb.Equals("noop"))
 				{
 					this.noop();
 				}
-				else if (s.Equals("syst"))
+				else if (verb.Equals("syst"))
 				{
 					this.syst();
 				}
-				else if (s.Equals("help"))
+				else if (verb.Equals("help"))
 				{
 					this.help();
 				}
-				else if (s.Equals("type"))
+				else if (verb.Equals("type"))
 				{
-					this.Type(array[1]);
+					this.Type(ftpCmdtok[1]);
 				}
-				else if (s.Equals("mode"))
+				else if (verb.Equals("mode"))
 				{
-					this.mode(array);
+					this.mode(ftpCmdtok);
 				}
-				else if (s.Equals("stru"))
+				else if (verb.Equals("stru"))
 				{
-					this.stru(array);
+					this.stru(ftpCmdtok);
 				}
-				else if (s.Equals("stor"))
+				else if (verb.Equals("stor"))
 				{
-					this.stor(array);
+					this.stor(ftpCmdtok);
 				}
-				else if (s.Equals("retr"))
+				else if (verb.Equals("retr"))
 				{
-					this.retr(array);
+					this.retr(ftpCmdtok);
 				}
 				else if (Operators.CompareString(cmd, "", false) == 0)
 				{
@@ -495,7 +494,7 @@ namespace FtpClassGroup
 				}
 				else if (Operators.CompareString(cmd, "", false) != 0)
 				{
-					this.showMessage("502 " + s + " not implemented. Invalid command.");
+					this.showMessage("502 " + verb + " not implemented. Invalid command.");
 					if (this.MessageStr2Event != null)
 					{
 						this.MessageStr2Event(cmd);
@@ -512,7 +511,7 @@ namespace FtpClassGroup
 			{
 				ProjectData.SetProjectError(projectError);
 				Exception ex3 = projectError;
-				this.showMessage("501 " + s + " syntax.");
+				this.showMessage("501 " + verb + " syntax.");
 				ProjectData.ClearProjectError();
 			}
 			finally
@@ -873,70 +872,70 @@ namespace FtpClassGroup
 		private string GetDir(string ftpPath)
 		{
 			string result = null;
-			string text = "";
+			string dirPath = "";
 			try
 			{
 				ftpPath = Strings.Replace(ftpPath, "/", "\\", 1, -1, CompareMethod.Binary);
 				if (Operators.CompareString(ftpPath, ".", false) == 0)
 				{
-					text = this.rootPath;
+					dirPath = this.rootPath;
 				}
 				else if (Operators.CompareString(ftpPath, "", false) == 0)
 				{
-					text = this.currentPath;
+					dirPath = this.currentPath;
 				}
 				else if (ftpPath.StartsWith(".."))
 				{
 					if (Operators.CompareString(this.currentPath.ToUpper(), this.rootPath.ToUpper(), false) == 0 || Operators.CompareString(this.currentPath.ToUpper(), this.rootPath.ToUpper() + "\\", false) == 0)
 					{
-						text = this.rootPath;
+						dirPath = this.rootPath;
 					}
 					else if (this.currentPath.EndsWith("\\"))
 					{
-						text = this.currentPath.Substring(0, checked(this.currentPath.Length - 1));
-						text = text.Substring(0, checked(text.LastIndexOf("\\") + 1)).Replace("\\\\", "\\");
+						dirPath = this.currentPath.Substring(0, checked(this.currentPath.Length - 1));
+						dirPath = dirPath.Substring(0, checked(dirPath.LastIndexOf("\\") + 1)).Replace("\\\\", "\\");
 					}
 					else
 					{
-						text = this.currentPath.Substring(0, checked(this.currentPath.LastIndexOf("\\") + 1)).Replace("\\\\", "\\");
+						dirPath = this.currentPath.Substring(0, checked(this.currentPath.LastIndexOf("\\") + 1)).Replace("\\\\", "\\");
 					}
 				}
 				else if (ftpPath.StartsWith("\\"))
 				{
 					if (Operators.CompareString(Strings.Mid(ftpPath, 3, 1), "\\", false) == 0 && Operators.CompareString(Strings.Mid(ftpPath, 1, 1), "\\", false) == 0)
 					{
-						text = Strings.Mid(ftpPath.Insert(2, ":"), 2, Strings.Len(ftpPath));
+						dirPath = Strings.Mid(ftpPath.Insert(2, ":"), 2, Strings.Len(ftpPath));
 					}
 					else if (Operators.CompareString(Strings.Mid(ftpPath, 1, 1), "\\", false) == 0 && ftpPath.Length == 2)
 					{
-						text = Strings.Mid(ftpPath.Insert(2, ":"), 2, Strings.Len(ftpPath));
+						dirPath = Strings.Mid(ftpPath.Insert(2, ":"), 2, Strings.Len(ftpPath));
 					}
 					else if (ftpPath.Split(new char[]
 					{
 						'\\'
 					}).Length <= 2)
 					{
-						text = Path.GetPathRoot(this.currentPath2).TrimEnd('\\', '/') + ftpPath;
+						dirPath = Path.GetPathRoot(this.currentPath2).TrimEnd('\\', '/') + ftpPath;
 					}
 					else
 					{
-						text = Strings.Mid(this.currentPath2, 1, Strings.InStr(this.currentPath2, ":", CompareMethod.Binary));
-						text += ("\\" + ftpPath.Substring(1, checked(ftpPath.Length - 1))).Replace("\\\\", "\\");
+						dirPath = Strings.Mid(this.currentPath2, 1, Strings.InStr(this.currentPath2, ":", CompareMethod.Binary));
+						dirPath += ("\\" + ftpPath.Substring(1, checked(ftpPath.Length - 1))).Replace("\\\\", "\\");
 					}
 				}
 				else if (Strings.InStr(ftpPath, ":", CompareMethod.Binary) != 0)
 				{
-					text = ftpPath.Replace("\\\\", "\\");
+					dirPath = ftpPath.Replace("\\\\", "\\");
 				}
 				else
 				{
-					text = (this.currentPath + "\\" + ftpPath).Replace("\\\\", "\\");
+					dirPath = (this.currentPath + "\\" + ftpPath).Replace("\\\\", "\\");
 				}
-				if (!text.EndsWith("\\"))
+				if (!dirPath.EndsWith("\\"))
 				{
-					text = (text + "\\").Replace("\\\\", "\\");
+					dirPath = (dirPath + "\\").Replace("\\\\", "\\");
 				}
-				result = this.InRootPath(text) ? text : null;
+				result = this.InRootPath(dirPath) ? dirPath : null;
 			}
 			catch (Exception projectError)
 			{
@@ -954,70 +953,70 @@ namespace FtpClassGroup
 		private string GetDirFile(string ftpPath)
 		{
 			string result = null;
-			string text = "";
+			string filePath = "";
 			try
 			{
 				ftpPath = Strings.Replace(ftpPath, "/", "\\", 1, -1, CompareMethod.Binary);
 				if (Operators.CompareString(ftpPath, ".", false) == 0)
 				{
-					text = this.rootPath;
+					filePath = this.rootPath;
 				}
 				else if (Operators.CompareString(ftpPath, "", false) == 0)
 				{
-					text = this.currentPath;
+					filePath = this.currentPath;
 				}
 				else if (ftpPath.StartsWith(".."))
 				{
 					if (Operators.CompareString(this.currentPath.ToUpper(), this.rootPath.ToUpper(), false) == 0 || Operators.CompareString(this.currentPath.ToUpper(), this.rootPath.ToUpper() + "\\", false) == 0)
 					{
-						text = this.rootPath;
+						filePath = this.rootPath;
 					}
 					else if (this.currentPath.EndsWith("\\"))
 					{
-						text = this.currentPath.Substring(0, checked(this.currentPath.Length - 1));
-						text = text.Substring(0, checked(text.LastIndexOf("\\") + 1)).Replace("\\\\", "\\");
+						filePath = this.currentPath.Substring(0, checked(this.currentPath.Length - 1));
+						filePath = filePath.Substring(0, checked(filePath.LastIndexOf("\\") + 1)).Replace("\\\\", "\\");
 					}
 					else
 					{
-						text = this.currentPath.Substring(0, checked(this.currentPath.LastIndexOf("\\") + 1)).Replace("\\\\", "\\");
+						filePath = this.currentPath.Substring(0, checked(this.currentPath.LastIndexOf("\\") + 1)).Replace("\\\\", "\\");
 					}
 				}
 				else if (ftpPath.StartsWith("\\"))
 				{
 					if (Operators.CompareString(Strings.Mid(ftpPath, 3, 1), "\\", false) == 0 && Operators.CompareString(Strings.Mid(ftpPath, 1, 1), "\\", false) == 0)
 					{
-						text = Strings.Mid(ftpPath.Insert(2, ":"), 2, Strings.Len(ftpPath));
+						filePath = Strings.Mid(ftpPath.Insert(2, ":"), 2, Strings.Len(ftpPath));
 					}
 					else if (Operators.CompareString(Strings.Mid(ftpPath, 1, 1), "\\", false) == 0 && ftpPath.Length == 2)
 					{
-						text = Strings.Mid(ftpPath.Insert(2, ":"), 2, Strings.Len(ftpPath));
+						filePath = Strings.Mid(ftpPath.Insert(2, ":"), 2, Strings.Len(ftpPath));
 					}
 					else if (ftpPath.Split(new char[]
 					{
 						'\\'
 					}).Length <= 2)
 					{
-						text = (this.currentPath + ftpPath).Replace("\\\\", "\\");
+						filePath = (this.currentPath + ftpPath).Replace("\\\\", "\\");
 					}
 					else
 					{
-						text = Strings.Mid(this.currentPath2, 1, Strings.InStr(this.currentPath2, ":", CompareMethod.Binary));
-						text += ("\\" + ftpPath.Substring(1, checked(ftpPath.Length - 1))).Replace("\\\\", "\\");
+						filePath = Strings.Mid(this.currentPath2, 1, Strings.InStr(this.currentPath2, ":", CompareMethod.Binary));
+						filePath += ("\\" + ftpPath.Substring(1, checked(ftpPath.Length - 1))).Replace("\\\\", "\\");
 					}
 				}
 				else if (Strings.InStr(ftpPath, ":", CompareMethod.Binary) != 0)
 				{
-					text = ftpPath.Replace("\\\\", "\\");
+					filePath = ftpPath.Replace("\\\\", "\\");
 				}
 				else
 				{
-					text = (this.currentPath + "\\" + ftpPath).Replace("\\\\", "\\");
+					filePath = (this.currentPath + "\\" + ftpPath).Replace("\\\\", "\\");
 				}
-				if (text.EndsWith("\\"))
+				if (filePath.EndsWith("\\"))
 				{
-					text = Strings.Mid(text, 1, checked(Strings.Len(text) - 1));
+					filePath = Strings.Mid(filePath, 1, checked(Strings.Len(filePath) - 1));
 				}
-				result = this.InRootPath(text) ? text : null;
+				result = this.InRootPath(filePath) ? filePath : null;
 			}
 			catch (Exception projectError)
 			{
@@ -1041,24 +1040,24 @@ namespace FtpClassGroup
 
 		private void changeDirectory(string ftpPath)
 		{
-			string text = "";
+			string dirPath = "";
 			try
 			{
-				text = this.GetDir(ftpPath);
-				if (Operators.CompareString(Path.GetFileName(text), "", false) == 0 && !Directory.Exists(text))
+				dirPath = this.GetDir(ftpPath);
+				if (Operators.CompareString(Path.GetFileName(dirPath), "", false) == 0 && !Directory.Exists(dirPath))
 				{
 					this.showMessage("550 " + ftpPath + " is not a directory.");
 				}else{
-					DirectoryInfo directoryInfo = new DirectoryInfo(text);
+					DirectoryInfo directoryInfo = new DirectoryInfo(dirPath);
 					if (directoryInfo.Attributes == FileAttributes.ReadOnly)
 					{
 						this.showMessage("550 " + ftpPath + ": Access is denied.");
 					}
-					else if (Strings.InStr(text, ":", CompareMethod.Binary) != 0 || text.StartsWith("/") || text.StartsWith("\\"))
+					else if (Strings.InStr(dirPath, ":", CompareMethod.Binary) != 0 || dirPath.StartsWith("/") || dirPath.StartsWith("\\"))
 					{
-						Directory.SetCurrentDirectory(text);
-						this.currentPath = text;
-						this.showMessage("250 CWD command successful. " + text);
+						Directory.SetCurrentDirectory(dirPath);
+						this.currentPath = dirPath;
+						this.showMessage("250 CWD command successful. " + dirPath);
 					}
 					else
 					{
@@ -1130,26 +1129,26 @@ namespace FtpClassGroup
 
 		private void removeDirectory(string ftpPath)
 		{
-			string text = "";
+			string dirPath = "";
 			try
 			{
-				text = this.GetDirFile(ftpPath);
+				dirPath = this.GetDirFile(ftpPath);
 				if (this.MessageStrEvent != null)
 				{
-					this.MessageStrEvent("伺服端\u000B" + Module1.Return_IP((IPEndPoint)this.clientSocket.RemoteEndPoint) + "\u000BDelete File: " + text);
+					this.MessageStrEvent("伺服端\u000B" + Module1.Return_IP((IPEndPoint)this.clientSocket.RemoteEndPoint) + "\u000BDelete File: " + dirPath);
 				}
-				if (Directory.Exists(text))
+				if (Directory.Exists(dirPath))
 				{
-					DirectoryInfo directoryInfo = new DirectoryInfo(text);
+					DirectoryInfo directoryInfo = new DirectoryInfo(dirPath);
 					if (directoryInfo.Attributes == FileAttributes.ReadOnly)
 					{
 						this.showMessage("550 " + ftpPath + ": Access is denied.");
 					}else{
-						string[] files = Directory.GetFiles(text);
-						string[] directories = Directory.GetDirectories(text);
+						string[] files = Directory.GetFiles(dirPath);
+						string[] directories = Directory.GetDirectories(dirPath);
 						if (files.Length == 0 & directories.Length == 0)
 						{
-							Directory.Delete(text);
+							Directory.Delete(dirPath);
 							this.showMessage("250 RMD command successful.");
 						}else{
 							this.showMessage("550 " + ftpPath + ": The directory is not empty.");
@@ -1175,7 +1174,7 @@ namespace FtpClassGroup
 
 		private void removeFile(string ftpFile)
 		{
-			string text = "";
+			string filePath = "";
 			try
 			{
 				if (ftpFile.StartsWith("\\"))
@@ -1184,26 +1183,26 @@ namespace FtpClassGroup
 				}
 				if (this.currentPath.EndsWith("\\") == false && ftpFile.StartsWith("\\") == false)
 				{
-					text = this.currentPath + "\\" + ftpFile;
+					filePath = this.currentPath + "\\" + ftpFile;
 				}else{
-					text = this.currentPath + ftpFile;
+					filePath = this.currentPath + ftpFile;
 				}
-				if (text.EndsWith("\\"))
+				if (filePath.EndsWith("\\"))
 				{
-					text = Strings.Mid(text, 1, checked(Strings.Len(text) - 1));
+					filePath = Strings.Mid(filePath, 1, checked(Strings.Len(filePath) - 1));
 				}
 				if (this.MessageStrEvent != null)
 				{
-					this.MessageStrEvent("伺服端\u000B" + Module1.Return_IP((IPEndPoint)this.clientSocket.RemoteEndPoint) + "\u000BDelete File: " + text);
+					this.MessageStrEvent("伺服端\u000B" + Module1.Return_IP((IPEndPoint)this.clientSocket.RemoteEndPoint) + "\u000BDelete File: " + filePath);
 				}
-				if (File.Exists(text))
+				if (File.Exists(filePath))
 				{
-					FileInfo fileInfo = new FileInfo(text);
-					if (fileInfo.Attributes == FileAttributes.ReadOnly || !this.InRootPath(text))
+					FileInfo fileInfo = new FileInfo(filePath);
+					if (fileInfo.Attributes == FileAttributes.ReadOnly || !this.InRootPath(filePath))
 					{
 						this.showMessage("550 " + ftpFile + ": Access is denied.");
 					}else{
-						File.Delete(text);
+						File.Delete(filePath);
 						this.showMessage("250 DELE command successful.");
 					}
 				}else{
@@ -1286,69 +1285,65 @@ namespace FtpClassGroup
 			string result;
 			try
 			{
-				string text = "";
-				string text2 = null;
-				string[] array = fileEntries;
-				for (int i = 0; i < array.Length; i = checked(i + 1))
+				string listing = "";
+				for (int i = 0; i < fileEntries.Length; i++)
 				{
-					string fileName = array[i];
-					text2 = fileName;
+					string fileName = fileEntries[i];
 					if (showDetail)
 					{
 						FileInfo fileInfo = new FileInfo(fileName);
-						string text3;
+						string timeText;
 						if (Operators.CompareString(Strings.Format(fileInfo.LastWriteTime, "tt"), "上午", false) == 0 | Operators.CompareString(Strings.Format(fileInfo.LastWriteTime, "tt"), "AM", false) == 0)
 						{
-							text3 = Strings.Format(fileInfo.LastWriteTime, "MM-dd-yy  hh:mm") + "AM";
+							timeText = Strings.Format(fileInfo.LastWriteTime, "MM-dd-yy  hh:mm") + "AM";
 						}
 						else if (Operators.CompareString(Strings.Format(fileInfo.LastWriteTime, "tt"), "下午", false) == 0 | Operators.CompareString(Strings.Format(fileInfo.LastWriteTime, "tt"), "PM", false) == 0)
 						{
-							text3 = Strings.Format(fileInfo.LastWriteTime, "MM-dd-yy  hh:mm") + "PM";
+							timeText = Strings.Format(fileInfo.LastWriteTime, "MM-dd-yy  hh:mm") + "PM";
 						}else{
-							text3 = Strings.Format(fileInfo.LastWriteTime, "MM-dd-yy  hh:mm") + "AM";
+							timeText = Strings.Format(fileInfo.LastWriteTime, "MM-dd-yy  hh:mm") + "AM";
 						}
-						string text4 = fileInfo.Length.ToString();
-						string text5 = Path.GetFileName(fileName);
-						string text6 = new string(' ', checked(21 - text4.Length));
-						text = text + text3 + text6 + text4 + " " + text5 + "\r\n";
+						string sizeText = fileInfo.Length.ToString();
+						string entryName = Path.GetFileName(fileName);
+						string padding = new string(' ', checked(21 - sizeText.Length));
+						listing = listing + timeText + padding + sizeText + " " + entryName + "\r\n";
 					}
 					else
 					{
-						string text5 = Path.GetFileName(fileName);
-						text = text + text5 + "\r\n";
+						string entryName = Path.GetFileName(fileName);
+						listing = listing + entryName + "\r\n";
 					}
 				}
-				string[] array2 = Directory.GetDirectories(strPath);
-				string[] array3 = array2;
-				for (int j = 0; j < array3.Length; j = checked(j + 1))
+				string[] directories = Directory.GetDirectories(strPath);
+				for (int j = 0; j < directories.Length; j++)
 				{
-					string path = array3[j];
+					string path = directories[j];
 					if (showDetail)
 					{
 						DirectoryInfo directoryInfo = new DirectoryInfo(path);
-						string text3;
+						string timeText;
 						if (Operators.CompareString(Strings.Format(directoryInfo.LastWriteTime, "tt"), "上午", false) == 0 | Operators.CompareString(Strings.Format(directoryInfo.LastWriteTime, "tt"), "AM", false) == 0)
 						{
-							text3 = Strings.Format(directoryInfo.LastWriteTime, "MM-dd-yy  hh:mm") + "AM";
+							timeText = Strings.Format(directoryInfo.LastWriteTime, "MM-dd-yy  hh:mm") + "AM";
 						}
 						else if (Operators.CompareString(Strings.Format(directoryInfo.LastWriteTime, "tt"), "下午", false) == 0 | Operators.CompareString(Strings.Format(directoryInfo.LastWriteTime, "tt"), "PM", false) == 0)
 						{
-							text3 = Strings.Format(directoryInfo.LastWriteTime, "MM-dd-yy  hh:mm") + "PM";
+							timeText = Strings.Format(directoryInfo.LastWriteTime, "MM-dd-yy  hh:mm") + "PM";
 						}
 						else
 						{
-							text3 = Strings.Format(directoryInfo.LastWriteTime, "MM-dd-yy  hh:mm") + "AM";
+							timeText = Strings.Format(directoryInfo.LastWriteTime, "MM-dd-yy  hh:mm") + "AM";
 						}
-						string text5 = Path.GetFileName(path);
-						text = text + text3 + "       <DIR>          " + text5 + "\r\n";
+						string entryName = Path.GetFileName(path);
+						listing = listing + timeText + "       <DIR>          " + entryName + "\r\n";
 					}
 					else
 					{
-						string text5 = Path.GetFileName(path);
-						text = text + text5 + "\r\n";
+						string entryName = Path.GetFileName(path);
+						listing = listing + entryName + "\r\n";
 					}
 				}
-				result = text;
+				result = listing;
 			}
 			finally
 			{
@@ -1362,85 +1357,83 @@ namespace FtpClassGroup
 			string result;
 			try
 			{
-				string text = "";
-				string str = "";
-				string[] array = fileEntries;
-				for (int i = 0; i < array.Length; i = checked(i + 1))
+				string listing = "";
+				string modeAndOwner = "";
+				for (int i = 0; i < fileEntries.Length; i++)
 				{
-					string fileName = array[i];
+					string fileName = fileEntries[i];
 					FileInfo fileInfo = new FileInfo(fileName);
-					string text2 = Strings.Format(fileInfo.LastWriteTime, "MMM dd hh:mm");
-					text2 = text2.Replace("十一月", "Nov");
-					text2 = text2.Replace("十二月", "Dec");
-					text2 = text2.Replace("一月", "Jan");
-					text2 = text2.Replace("二月", "Feb");
-					text2 = text2.Replace("三月", "Mar");
-					text2 = text2.Replace("四月", "Apr");
-					text2 = text2.Replace("五月", "May");
-					text2 = text2.Replace("六月", "Jun");
-					text2 = text2.Replace("七月", "Jul");
-					text2 = text2.Replace("八月", "Aug");
-					text2 = text2.Replace("九月", "Sep");
-					text2 = text2.Replace("十月", "Oct");
-					str = "-rwx------   1 user     group    ";
-					string text3 = fileInfo.Length.ToString();
-					string text4 = Path.GetFileName(fileName);
-					String text5 = null;
-					if(text3.Length  > 8)
+					string timeText = Strings.Format(fileInfo.LastWriteTime, "MMM dd hh:mm");
+					timeText = timeText.Replace("十一月", "Nov");
+					timeText = timeText.Replace("十二月", "Dec");
+					timeText = timeText.Replace("一月", "Jan");
+					timeText = timeText.Replace("二月", "Feb");
+					timeText = timeText.Replace("三月", "Mar");
+					timeText = timeText.Replace("四月", "Apr");
+					timeText = timeText.Replace("五月", "May");
+					timeText = timeText.Replace("六月", "Jun");
+					timeText = timeText.Replace("七月", "Jul");
+					timeText = timeText.Replace("八月", "Aug");
+					timeText = timeText.Replace("九月", "Sep");
+					timeText = timeText.Replace("十月", "Oct");
+					modeAndOwner = "-rwx------   1 user     group    ";
+					string sizeText = fileInfo.Length.ToString();
+					string entryName = Path.GetFileName(fileName);
+					String padding = null;
+					if(sizeText.Length  > 8)
 					{
-					    text5 = "";
+					    padding = "";
 					}else{
-					    text5=new string(' ', checked(8 - text3.Length));
+					    padding=new string(' ', checked(8 - sizeText.Length));
 					}
-					text = string.Concat(new string[]
+					listing = string.Concat(new string[]
 					{
-						text,
-						str,
-						text5,
-						text3,
+						listing,
+						modeAndOwner,
+						padding,
+						sizeText,
 						" ",
-						text2,
+						timeText,
 						" ",
-						text4,
+						entryName,
 						"\r\n"
 					});
 				}
-				string[] array2 = Directory.GetDirectories(strPath);
-				string[] array3 = array2;
-				for (int j = 0; j < array3.Length; j = checked(j + 1))
+				string[] directories = Directory.GetDirectories(strPath);
+				for (int j = 0; j < directories.Length; j++)
 				{
-					string path = array3[j];
+					string path = directories[j];
 					DirectoryInfo directoryInfo = new DirectoryInfo(path);
-					str = "drwx------   1 user     group    ";
-					string text2 = Strings.Format(directoryInfo.LastWriteTime, "MMM dd hh:mm");
-					text2 = text2.Replace("十一月", "Nov");
-					text2 = text2.Replace("十二月", "Dec");
-					text2 = text2.Replace("一月", "Jan");
-					text2 = text2.Replace("二月", "Feb");
-					text2 = text2.Replace("三月", "Mar");
-					text2 = text2.Replace("四月", "Apr");
-					text2 = text2.Replace("五月", "May");
-					text2 = text2.Replace("六月", "Jun");
-					text2 = text2.Replace("七月", "Jul");
-					text2 = text2.Replace("八月", "Aug");
-					text2 = text2.Replace("九月", "Sep");
-					text2 = text2.Replace("十月", "Oct");
-					string text5 = new string(' ', 7);
-					string text4 = Path.GetFileName(path);
-					text = string.Concat(new string[]
+					modeAndOwner = "drwx------   1 user     group    ";
+					string timeText = Strings.Format(directoryInfo.LastWriteTime, "MMM dd hh:mm");
+					timeText = timeText.Replace("十一月", "Nov");
+					timeText = timeText.Replace("十二月", "Dec");
+					timeText = timeText.Replace("一月", "Jan");
+					timeText = timeText.Replace("二月", "Feb");
+					timeText = timeText.Replace("三月", "Mar");
+					timeText = timeText.Replace("四月", "Apr");
+					timeText = timeText.Replace("五月", "May");
+					timeText = timeText.Replace("六月", "Jun");
+					timeText = timeText.Replace("七月", "Jul");
+					timeText = timeText.Replace("八月", "Aug");
+					timeText = timeText.Replace("九月", "Sep");
+					timeText = timeText.Replace("十月", "Oct");
+					string padding = new string(' ', 7);
+					string entryName = Path.GetFileName(path);
+					listing = string.Concat(new string[]
 					{
-						text,
-						str,
-						text5,
+						listing,
+						modeAndOwner,
+						padding,
 						Conversions.ToString(0),
 						" ",
-						text2,
+						timeText,
 						" ",
-						text4,
+						entryName,
 						"\r\n"
 					});
 				}
-				result = text;
+				result = listing;
 			}
 			finally
 			{
@@ -1454,17 +1447,16 @@ namespace FtpClassGroup
 			string result;
 			try
 			{
-				string text = null;
-				int num = 1;
-				int num2 = Information.UBound(ftpCmdtok, 1);
-				int i = num;
-				while (i <= num2)
+				string ftpPath = null;
+				int last = Information.UBound(ftpCmdtok, 1);
+				int i = 1;
+				while (i <= last)
 				{
-					text = text + ftpCmdtok[i] + " ";
-					i = checked(i + 1);
+					ftpPath = ftpPath + ftpCmdtok[i] + " ";
+					i++;
 				}
-				text = Strings.Mid(text, 1, checked(text.Length - 1));
-				result = text;
+				ftpPath = Strings.Mid(ftpPath, 1, checked(ftpPath.Length - 1));
+				result = ftpPath;
 			}
 			catch (Exception projectError)
 			{
@@ -1504,17 +1496,17 @@ namespace FtpClassGroup
 						ProjectData.ClearProjectError();
 					}
 				}
-				string text = Conversions.ToString(this.PASVNumValue / 256L);
-				string text2 = Conversions.ToString(this.PASVNumValue % 256L);
+				string portHigh = Conversions.ToString(this.PASVNumValue / 256L);
+				string portLow = Conversions.ToString(this.PASVNumValue % 256L);
 				this.PASVNumValue = checked(this.PASVNumValue + 1L);
 				this.clientIP = Module1.Return_IP((IPEndPoint)this.clientSocket.RemoteEndPoint);
-				string text3 = this.HostIP + "," + text + "," + text2;
-				text3 = Strings.Replace(text3, ".", ",", 1, -1, CompareMethod.Binary);
-				this.showMessage("227 Entering Passive Mode (" + text3 + ").");
+				string hostPort = this.HostIP + "," + portHigh + "," + portLow;
+				hostPort = Strings.Replace(hostPort, ".", ",", 1, -1, CompareMethod.Binary);
+				this.showMessage("227 Entering Passive Mode (" + hostPort + ").");
 				this.VFS.Mode = "PASV";
-				text = null;
-				text2 = null;
-				text3 = null;
+				portHigh = null;
+				portLow = null;
+				hostPort = null;
 			}
 			catch (Exception projectError2)
 			{
@@ -1533,21 +1525,21 @@ namespace FtpClassGroup
 		{
 			try
 			{
-				string[] array = ftpCmdtok[1].Trim().Split(new char[]
+				string[] hostPort = ftpCmdtok[1].Trim().Split(new char[]
 				{
 					','
 				});
 				this.clientIP = string.Concat(new string[]
 				{
-					array[0],
+					hostPort[0],
 					".",
-					array[1],
+					hostPort[1],
 					".",
-					array[2],
+					hostPort[2],
 					".",
-					array[3]
+					hostPort[3]
 				});
-				this.dataPort = checked(int.Parse(array[4]) * 256 + int.Parse(array[5]));
+				this.dataPort = checked(int.Parse(hostPort[4]) * 256 + int.Parse(hostPort[5]));
 				if (Operators.CompareString(this.clientIP, Module1.Return_IP((IPEndPoint)this.clientSocket.RemoteEndPoint), false) != 0)
 				{
 					this.showMessage("500 Illegal PORT command.");
@@ -1579,22 +1571,22 @@ namespace FtpClassGroup
 		{
 			try
 			{
-				string text = ftpCmdtok.Trim();
-				if (text.ToLower().IndexOf("i") != -1)
+				string typeCode = ftpCmdtok.Trim();
+				if (typeCode.ToLower().IndexOf("i") != -1)
 				{
 					this.blnBinary = true;
 					this.showMessage("200 TYPE set to I.");
 				}
-				else if (text.ToLower().IndexOf("a") != -1)
+				else if (typeCode.ToLower().IndexOf("a") != -1)
 				{
 					this.blnBinary = false;
 					this.showMessage("200 TYPE set to A.");
 				}
 				else
 				{
-					this.showMessage("500 TYPE " + text + " syntax.");
+					this.showMessage("500 TYPE " + typeCode + " syntax.");
 				}
-				text = null;
+				typeCode = null;
 			}
 			catch (Exception projectError)
 			{
@@ -1670,8 +1662,8 @@ namespace FtpClassGroup
 		{
 			try
 			{
-				string text = "221-This copy of WFTPD is STILL NOT REGISTERED \r\n221 Windows FTP Server (WFTPD, by Texas Imperial Software) says goodbye";
-				this.showMessage(text);
+				string goodbye = "221-This copy of WFTPD is STILL NOT REGISTERED \r\n221 Windows FTP Server (WFTPD, by Texas Imperial Software) says goodbye";
+				this.showMessage(goodbye);
 				if (this.PORTListener != null && this.PORTListener.Connected)
 				{
 					this.PORTListener.Client.Shutdown(SocketShutdown.Both);
@@ -1879,12 +1871,12 @@ namespace FtpClassGroup
 		{
 			try
 			{
-				string text = ftpCmdtok[1].Trim();
-				if (text.ToLower().Equals("s"))
+				string modeCode = ftpCmdtok[1].Trim();
+				if (modeCode.ToLower().Equals("s"))
 				{
 					this.showMessage("200 MODE S.");
 				}else{
-					this.showMessage("500 MODE " + text + " syntax.");
+					this.showMessage("500 MODE " + modeCode + " syntax.");
 				}
 			}
 			catch (Exception projectError)
@@ -1904,12 +1896,12 @@ namespace FtpClassGroup
 		{
 			try
 			{
-				string text = ftpCmdtok[1].Trim();
-				if (text.ToLower().Equals("f"))
+				string struCode = ftpCmdtok[1].Trim();
+				if (struCode.ToLower().Equals("f"))
 				{
 					this.showMessage("200 STRU F.");
 				}else{
-					this.showMessage("501 STRU " + text + " not found.");
+					this.showMessage("501 STRU " + struCode + " not found.");
 				}
 			}
 			catch (Exception projectError)
@@ -1931,15 +1923,15 @@ namespace FtpClassGroup
 			{
 				Thread currentThread = Thread.CurrentThread;
 				Socket dataConnection = null;
-				string text = this.GetDirFile(ftpCmdtok[1]);
-				BinaryWriter streamW = this.GetStreamW(text);
+				string filePath = this.GetDirFile(ftpCmdtok[1]);
+				BinaryWriter streamW = this.GetStreamW(filePath);
 				if (streamW != null)
 				{
 					try
 					{
 						lock (currentThread)
 						{
-							this.showMessage("150  '" + text.Replace("\\", "/").ToUpper() + "' file ready to receive in IMAGE / Binary mode");
+							this.showMessage("150  '" + filePath.Replace("\\", "/").ToUpper() + "' file ready to receive in IMAGE / Binary mode");
 							dataConnection = this.GetDataConnection();
 							if (streamW != null && dataConnection != null)
 							{
@@ -1962,7 +1954,7 @@ namespace FtpClassGroup
 						streamW.Close();
 					}
 				}
-				text = null;
+				filePath = null;
 				streamW = null;
 				dataConnection = null;
 				currentThread = null;
@@ -1987,28 +1979,28 @@ namespace FtpClassGroup
 			try
 			{
 				Thread currentThread = Thread.CurrentThread;
-				string text = this.GetDirFile(ftpCmdtok[1]);
-				binaryReader = this.GetStreamR(text);
+				string filePath = this.GetDirFile(ftpCmdtok[1]);
+				binaryReader = this.GetStreamR(filePath);
 				if (binaryReader != null)
 				{
 					try
 					{
 						lock (currentThread)
 						{
-							this.showMessage("150  '" + text.Replace("\\", "/").ToUpper() + "' file ready to receive in IMAGE / Binary mode");
+							this.showMessage("150  '" + filePath.Replace("\\", "/").ToUpper() + "' file ready to receive in IMAGE / Binary mode");
 							socket = this.GetDataConnection();
 							if (binaryReader != null && socket != null)
 							{
-								int num7 = 1;
-								while (num7 > 0)
+								int bytesRead = 1;
+								while (bytesRead > 0)
 								{
 									byte[] destinationArray = new byte[10001];
-									num7 = binaryReader.Read(destinationArray, 0, destinationArray.Length);
+									bytesRead = binaryReader.Read(destinationArray, 0, destinationArray.Length);
 									if (!socket.Connected)
 									{
 										break;
 									}
-									socket.Send(destinationArray, num7, SocketFlags.None);
+									socket.Send(destinationArray, bytesRead, SocketFlags.None);
 								}
 								socket.Shutdown(SocketShutdown.Both);
 								socket.Close();
@@ -2022,7 +2014,7 @@ namespace FtpClassGroup
 						binaryReader.Close();
 					}
 				}
-				text = null;
+				filePath = null;
 				currentThread = null;
 				socket = null;
 				binaryReader = null;
