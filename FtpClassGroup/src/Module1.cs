@@ -20,9 +20,9 @@ namespace FtpClassGroup
 		/// <summary>
 		/// 單純取得IP
 		/// </summary>
-		public static string Return_IP(IPEndPoint obj)
+		public static string Return_IP(IPEndPoint endPoint)
 		{
-			return obj.Address.ToString();
+			return endPoint.Address.ToString();
 		}
 	}
 }
