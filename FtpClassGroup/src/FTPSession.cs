@@ -72,8 +72,8 @@ namespace FtpClassGroup
 		private long PASVNumValue = 10000L;
 		private string nlst_Or_list = "list";
 		private TcpListener PASVListener;
-		private TcpClient PORTListener;
-		private Socket PORTListener2;
+		private TcpClient PORTClient;
+		private Socket PORTSocket;
 		public TcpListener tcpListener;
 		private Socket clientSocket;
 		private Socket dataSocket;
@@ -535,40 +535,40 @@ namespace FtpClassGroup
 						{
 							IPAddress address = Dns.GetHostEntry(Dns.GetHostName()).AddressList[0];
 							IPEndPoint localEP = new IPEndPoint(address, checked((int)this.SetPORTNum));
-							if (this.PORTListener == null)
+							if (this.PORTClient == null)
 							{
-								this.PORTListener = new TcpClient(localEP);
+								this.PORTClient = new TcpClient(localEP);
 							}
-							if (!this.PORTListener.Connected)
+							if (!this.PORTClient.Connected)
 							{
-								this.PORTListener.Close();
-								this.PORTListener = null;
-								this.PORTListener = new TcpClient(localEP);
-								this.PORTListener.Connect(this.clientIP, this.dataPort);
-								while (!this.PORTListener.Connected)
+								this.PORTClient.Close();
+								this.PORTClient = null;
+								this.PORTClient = new TcpClient(localEP);
+								this.PORTClient.Connect(this.clientIP, this.dataPort);
+								while (!this.PORTClient.Connected)
 								{
 									Application.DoEvents();
 									Application.DoEvents();
 								}
 							}
-							socket = this.PORTListener.Client;
+							socket = this.PORTClient.Client;
 						}
 						else
 						{
-							if (this.PORTListener2 == null)
+							if (this.PORTSocket == null)
 							{
-								this.PORTListener2 = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+								this.PORTSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
 							}
-							if (!this.PORTListener2.Connected)
+							if (!this.PORTSocket.Connected)
 							{
-								this.PORTListener2 = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
-								this.PORTListener2.Connect(this.clientIP, this.dataPort);
-								while (!this.PORTListener2.Connected)
+								this.PORTSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+								this.PORTSocket.Connect(this.clientIP, this.dataPort);
+								while (!this.PORTSocket.Connected)
 								{
 									Application.DoEvents();
 								}
 							}
-							socket = this.PORTListener2;
+							socket = this.PORTSocket;
 						}
 					}
 					else if (Operators.CompareString(this.VFS.Mode, "PASV", false) == 0)
@@ -582,15 +582,15 @@ namespace FtpClassGroup
 			{
 				ProjectData.SetProjectError(projectError);
 				Exception ex = projectError;
-				if (this.PORTListener != null)
+				if (this.PORTClient != null)
 				{
-					this.PORTListener.Client.Shutdown(SocketShutdown.Both);
-					this.PORTListener.Close();
+					this.PORTClient.Client.Shutdown(SocketShutdown.Both);
+					this.PORTClient.Close();
 				}
-				if (this.PORTListener2 != null)
+				if (this.PORTSocket != null)
 				{
-					this.PORTListener2.Shutdown(SocketShutdown.Both);
-					this.PORTListener2.Close();
+					this.PORTSocket.Shutdown(SocketShutdown.Both);
+					this.PORTSocket.Close();
 				}
 				if (this.PASVListener != null)
 				{
@@ -724,8 +724,8 @@ namespace FtpClassGroup
 				{
 					if (Operators.CompareString(this.VFS.Mode, "PORT", false) == 0)
 					{
-						this.PORTListener.Close();
-						this.PORTListener = null;
+						this.PORTClient.Close();
+						this.PORTClient = null;
 					}
 					else if (Operators.CompareString(this.VFS.Mode, "PASV", false) == 0)
 					{
@@ -1664,10 +1664,10 @@ namespace FtpClassGroup
 			{
 				string goodbye = "221-This copy of WFTPD is STILL NOT REGISTERED \r\n221 Windows FTP Server (WFTPD, by Texas Imperial Software) says goodbye";
 				this.showMessage(goodbye);
-				if (this.PORTListener != null && this.PORTListener.Connected)
+				if (this.PORTClient != null && this.PORTClient.Connected)
 				{
-					this.PORTListener.Client.Shutdown(SocketShutdown.Both);
-					this.PORTListener.Close();
+					this.PORTClient.Client.Shutdown(SocketShutdown.Both);
+					this.PORTClient.Close();
 				}
 				this.clientSocket.Shutdown(SocketShutdown.Both);
 				this.clientSocket.Close();
