@@ -284,7 +284,7 @@ namespace MoreDNC
         {
 
             int time = 0;
-            string connectIP = null;
+            string pasvReply = null;
             
             try
             {
@@ -334,12 +334,12 @@ namespace MoreDNC
                         }
                         else if (thisNetWork.Mode.ToUpper() == "PASV")
                         {
-                            connectIP = showMessage("PASV");
-                            if (checkErr(connectIP) == 0)
+                            pasvReply = showMessage("PASV");
+                            if (checkErr(pasvReply) == 0)
                                 return 0;
 
                             if (thisNetWork.Mode.ToUpper() == "PASV")
-                                PASV(connectIP);
+                                PASV(pasvReply);
                         }
 
                     }
@@ -380,17 +380,17 @@ namespace MoreDNC
         private int storSendData()
         {
             byte[] ReadByteBlock = null;	//Local讀出的檔案資料
-            short theValue = 0;				//bar的目前值
-            BinaryReader sockR = null;		//Local讀出的檔案資料
+            short blockCount = 0;				//bar的目前值
+            BinaryReader fileReader = null;		//Local讀出的檔案資料
             Socket DataSocket = null;		//傳送資料用的Data connection
             long sum = 0;					//傳輸位置
 
             try
             {
                 DataSocket = GetDataConnection();		//取得Data connection之Socket通道
-                sockR = GetStreamR(clientFile);			//讀出Local欲傳送檔案之檔名之FileStream
+                fileReader = GetStreamR(clientFile);			//讀出Local欲傳送檔案之檔名之FileStream
                 
-                if ((sockR != null) && (DataSocket != null))
+                if ((fileReader != null) && (DataSocket != null))
                 {
                     int read = 1;
                     // A zero-byte read marks end of file; that last Send carries no data and then
@@ -409,7 +409,7 @@ namespace MoreDNC
                         
                         //讀取
                         ReadByteBlock = new byte[8192];
-                        read = sockR.Read(ReadByteBlock, 0, ReadByteBlock.Length);
+                        read = fileReader.Read(ReadByteBlock, 0, ReadByteBlock.Length);
 
                         //傳送
                       
@@ -419,19 +419,19 @@ namespace MoreDNC
                         
                         // Progress fires every fourth block; the value is 1 on the first pass, and
                         // the counter resets to 0 and is then raised to 1.
-                        if (theValue > 2)
+                        if (blockCount > 2)
                         {
-                            StartXdncBar1(sum, sockR.BaseStream.Length, ReadByteBlock, false);
-                            theValue = 0;
+                            StartXdncBar1(sum, fileReader.BaseStream.Length, ReadByteBlock, false);
+                            blockCount = 0;
                         }
-                        theValue++;
+                        blockCount++;
 
                         ReadByteBlock = null;
                       
                     }//while
 
                     // Final update; ReadByteBlock is null here, so handlers get a null buffer.
-                    StartXdncBar1(sum, sockR.BaseStream.Length,ReadByteBlock, false);
+                    StartXdncBar1(sum, fileReader.BaseStream.Length,ReadByteBlock, false);
                     
                     if (thisNetWork.Mode == "PORT")
                     {
@@ -444,7 +444,7 @@ namespace MoreDNC
                         DataSocket.Shutdown(SocketShutdown.Both);
                         DataSocket.Close();
                     }
-                    sockR.Close();
+                    fileReader.Close();
                    
                 }
                 // Reads the completion reply after the data link closes, since the server sends it
@@ -455,18 +455,18 @@ namespace MoreDNC
             {
                 if (DataSocket != null)
                     DataSocket.Close();
-                if (sockR != null)
-                    sockR.Close();
-                sockR = null;
+                if (fileReader != null)
+                    fileReader.Close();
+                fileReader = null;
                 DataSocket = null;
                 Msgbox.ErrMsgBox(ex);
                 return 0;
             }
             finally
             {
-                if (sockR != null)
-                    sockR.Close();
-                sockR = null;
+                if (fileReader != null)
+                    fileReader.Close();
+                fileReader = null;
                 DataSocket = null;
                 GC.Collect();
             }
@@ -478,7 +478,7 @@ namespace MoreDNC
         /// </summary>
         private int retrReadData()
         {
-            short theValue = 0;				//bar的目前值
+            short blockCount = 0;				//bar的目前值
             byte[] RecByteBlock = null;		//Server傳送回來的檔案資料
             Thread theThread = null;		//目前的執行緒
 
@@ -516,12 +516,12 @@ namespace MoreDNC
                             read = DataSocket.Receive(RecByteBlock);
                             sum += read;
                             theStream.Write(RecByteBlock, 0, read);	//儲存至檔案
-                            if (theValue >= 2)
+                            if (blockCount >= 2)
                             {
                                 StartXdncBar1(sum, sum, RecByteBlock, true);	//更新進度
-                                theValue = 0;
+                                blockCount = 0;
                             }
-                            theValue++;
+                            blockCount++;
                         } //while
 
                         StartXdncBar1(sum, sum,RecByteBlock, true);
@@ -569,8 +569,8 @@ namespace MoreDNC
         private string LISTReadData()
         {
             Socket DataSocket = null;	//Data connection
-            string sum = null;			//資料字串
-            string tempbuf = null;		//暫時讀取字元
+            string listing = null;			//資料字串
+            string blockText = null;		//暫時讀取字元
             try
             {
                 	//取得Data connection之Socket通道
@@ -587,8 +587,8 @@ namespace MoreDNC
 						read=DataSocket.Receive(ReadByteBlock);
 						
 						//轉成文字字串
-						tempbuf= System.Text.Encoding.Default.GetString(ReadByteBlock,0,read);
-						sum+= tempbuf;
+						blockText= System.Text.Encoding.Default.GetString(ReadByteBlock,0,read);
+						listing+= blockText;
 						ReadByteBlock = null;
 					}//while
 				}//if(DataSocket != null)
@@ -605,21 +605,21 @@ namespace MoreDNC
                     DataSocket.Shutdown(SocketShutdown.Both);
                     DataSocket.Close();
                 }
-                return sum;
+                return listing;
             }
             catch (Exception ex)
             {
                 DataSocket = null;
-                sum = null;
-                tempbuf = null;
+                listing = null;
+                blockText = null;
                 Msgbox.ErrMsgBox(ex);
                 return null;
             }
             finally
             {
                 DataSocket = null;
-                sum = null;
-                tempbuf = null;
+                listing = null;
+                blockText = null;
                 GC.Collect();
             }
         }
@@ -631,7 +631,6 @@ namespace MoreDNC
         {
             int p1, p2;						//客戶端IP地址和埠號從過程代碼到一個32位整數
             bool IsHave = false;			//紀錄程式是否已準備好
-            string thePortString = null;	//傳回PORT Command將用到的IP與Port
 
             string Port = null;				//處理過後的IP與Port
             try
@@ -664,8 +663,7 @@ namespace MoreDNC
                          (p2.ToString());
               
                 Port = Port.Replace(".", ",");
-                thePortString = Port;							//傳回PORT Command將用到的IP與Port
-                return thePortString;
+                return Port;							//傳回PORT Command將用到的IP與Port
             }
             catch (Exception ex)
             {
@@ -682,20 +680,20 @@ namespace MoreDNC
         /// <summary>
         /// 對 Server 端下 Passive Command
         /// </summary>
-        /// <param name="str">從Server傳回IP與Port的字串</param>
-        private void PASV(string str)
+        /// <param name="reply">從Server傳回IP與Port的字串</param>
+        private void PASV(string reply)
         {
             string matchStr;	//切割出來的PASV模式IP與Port字串
-            string[] temp;		//暫存儲存PASV模式IP與Port
+            string[] fields;		//暫存儲存PASV模式IP與Port
             try
             {
                 // A PASV reply looks like "227 ... (h1,h2,h3,h4,p1,p2)"; only the text inside the
                 // brackets is used.
-                matchStr = str.Substring(str.IndexOf('(') + 1, str.IndexOf(')') - str.IndexOf('(') - 1);
-                temp = matchStr.Split(',');
-                PASV_ServerIP = temp[0] + "." + temp[1] + "." + temp[2] + "." + temp[3];	//將IP轉碼成192.1.11.1型態
+                matchStr = reply.Substring(reply.IndexOf('(') + 1, reply.IndexOf(')') - reply.IndexOf('(') - 1);
+                fields = matchStr.Split(',');
+                PASV_ServerIP = fields[0] + "." + fields[1] + "." + fields[2] + "." + fields[3];	//將IP轉碼成192.1.11.1型態
                 // Port is p1*256+p2, e.g. (..,39,16) gives 10000.
-                PASV_ServerPORT = int.Parse(temp[4].ToString()) * 256 + int.Parse(temp[5]);	//將Port轉碼成Dec型態
+                PASV_ServerPORT = int.Parse(fields[4]) * 256 + int.Parse(fields[5]);	//將Port轉碼成Dec型態
 
                 // Connects the data socket straight away, before the transfer command is sent.
                 GetDataConnection();	//針對 PASV Mode 做 Data Connection 的 Socket 取得
@@ -707,7 +705,7 @@ namespace MoreDNC
             finally
             {
                 matchStr = null;
-                temp = null;
+                fields = null;
                 GC.Collect();
             }
         }
@@ -717,7 +715,6 @@ namespace MoreDNC
         /// </summary>
         private Socket GetDataConnection()
         {
-            Socket DataSocket = null;		//Data connection
             try
             {
                 if (thisNetWork.Mode.ToUpper() == "PASV")
@@ -736,16 +733,13 @@ namespace MoreDNC
                             Application.DoEvents();
                         } while (PASVSock.Connected == false);
                     }
-                    DataSocket = PASVSock;
-
-                    return DataSocket;					//傳回Data connection通道
+                    return PASVSock;					//傳回Data connection通道
                 }
                 else if (thisNetWork.Mode.ToUpper() == "PORT")
                 {
                     // Blocks until the server connects, so the transfer command must already have
                     // been sent.
-                    DataSocket = PortSock.AcceptSocket();	//將Data connection接收
-                    return DataSocket;					//傳回Data connection通道
+                    return PortSock.AcceptSocket();	//將Data connection接收
                 }
 
                 return null;
@@ -753,12 +747,10 @@ namespace MoreDNC
             catch (Exception ex)
             {
                 Msgbox.ErrMsgBox(ex);
-                DataSocket = null;
                 return null;
             }
             finally
             {
-                DataSocket = null;
                 GC.Collect();
             }
         }
@@ -782,9 +774,7 @@ namespace MoreDNC
                     Tcpsock.Send(theMessage, 0, theMessage.Length, SocketFlags.None);	//傳送出去
                 }
                 Application.DoEvents();
-                string s = GetMessage();	//讀取Server傳回來的資訊
-              
-                return s;
+                return GetMessage();	//讀取Server傳回來的資訊
             }
             catch (Exception ex)
             {
@@ -997,42 +987,42 @@ namespace MoreDNC
         private string GetFileName()
         {
             int i = 0;					//計數器
-            string[] filestr = null;	//切割路徑字串
-            string tempstr = null;		//暫存檔名
+            string[] pathParts = null;	//切割路徑字串
+            string fileName = null;		//暫存檔名
 
             try
             {
 
                 if (client_filestr != null)
                 {
-                    filestr = clientFile.ToString().Split('\\', '/');	//用\割開路徑字串
-                    i = filestr.Length - 1;
+                    pathParts = clientFile.Split('\\', '/');	//用\割開路徑字串
+                    i = pathParts.Length - 1;
 
                     // Steps back past empty parts so a trailing backslash still yields the last
                     // name.
                     for (; i >= 0; i--)
                     {
-                        if (filestr[i] != "")
+                        if (pathParts[i] != "")
                         {
-                            tempstr = filestr[i];
+                            fileName = pathParts[i];
                             break;
                         }
                     }//for
                 }//if(client_filestr != null)
 
-                return tempstr;
+                return fileName;
             }
             catch (Exception ex)
             {
-                filestr = null;
-                tempstr = null;
+                pathParts = null;
+                fileName = null;
                 Msgbox.ErrMsgBox(ex);
                 return null;
             }
             finally
             {
-                filestr = null;
-                tempstr = null;
+                pathParts = null;
+                fileName = null;
                 GC.Collect();
             }
         }
