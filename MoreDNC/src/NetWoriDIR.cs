@@ -391,7 +391,7 @@ namespace MoreDNC
         }
 
         private string NetPathDir;
-        private string OldPahtDir;
+        private string StartPathDir;
 
 
         private int index;
@@ -421,11 +421,10 @@ namespace MoreDNC
 
         private void DirRester()
         {
-            string str;
-            str = ListConnect(NetPathDir);
-            if (str != null)
+            string listing = ListConnect(NetPathDir);
+            if (listing != null)
             {
-                LoadListview(str);
+                LoadListview(listing);
                 toolStripButton1.Enabled = true;
                 toolStripButton2.Enabled = true;
                 toolStripButton3.Enabled = true;
@@ -508,7 +507,7 @@ namespace MoreDNC
                 {
                     thisNetWork.PathDir = "\\";
                 }
-                OldPahtDir = thisNetWork.PathDir;
+                StartPathDir = thisNetWork.PathDir;
                 NetPathDir = thisNetWork.PathDir;
                 textBox2.Text = NetPathDir;
 
@@ -742,49 +741,49 @@ namespace MoreDNC
         //載入資料
         private void LoadListview(string str)
         {
-            string[] strR = null;
+            string[] lines = null;
             int I;
             try
             {
                 if (str != null)
                 {
                     listView1.Items.Clear();
-                    strR = CombinationListStr(str);
+                    lines = CombinationListStr(str);
                     if (thisNetWork.DirMode == "UNIX")
                     {
-                        for (I = 0; I <= strR.Length - 2; I++)
+                        for (I = 0; I <= lines.Length - 2; I++)
                         {
-                            if (LoadListNetWork_UNIX(strR[I]) == null)
+                            if (LoadListNetWork_UNIX(lines[I]) == null)
                             {
                                 listView1.Enabled = false;
                                 break;
                             }
-                            listView1.Items.Add(LoadListNetWork_UNIX(strR[I]));
+                            listView1.Items.Add(LoadListNetWork_UNIX(lines[I]));
                         }
 
                     }
                     else if (thisNetWork.DirMode == "MS-DOS")
                     {
-                        for (I = 0; I <= strR.Length - 2; I++)
+                        for (I = 0; I <= lines.Length - 2; I++)
                         {
-                            if (LoadListNetWork_DOS(strR[I]) == null)
+                            if (LoadListNetWork_DOS(lines[I]) == null)
                             {
                                 listView1.Enabled = false;
                                 break;
                             }
-                            listView1.Items.Add(LoadListNetWork_DOS(strR[I]));
+                            listView1.Items.Add(LoadListNetWork_DOS(lines[I]));
                         }
                     }
                     else
                     {
-                        for (I = 0; I <= strR.Length - 2; I++)
+                        for (I = 0; I <= lines.Length - 2; I++)
                         {
-                            if (LoadListNetWork_DOS(strR[I]) == null)
+                            if (LoadListNetWork_DOS(lines[I]) == null)
                             {
                                 listView1.Enabled = false;
                                 break;
                             }
-                            listView1.Items.Add(LoadListNetWork_DOS(strR[I]));
+                            listView1.Items.Add(LoadListNetWork_DOS(lines[I]));
                         }
                     }
                 }
@@ -802,7 +801,7 @@ namespace MoreDNC
         //解析資訊 1.轉換成多個串列字串
         private string[] CombinationListStr(string str)
         {
-            string[] strR = null;
+            string[] lines = null;
             try
             {
                 while (str.IndexOf("  ") >= 0)
@@ -810,13 +809,13 @@ namespace MoreDNC
                     str = str.Replace("  ", " ");
                 }
                 str = str.Replace("\n", "");
-                strR = str.Split('\r');
-                return strR;
+                lines = str.Split('\r');
+                return lines;
             }
             catch (Exception e)
             {
                 Msgbox.ErrMsgBox(e);
-                return strR = null;
+                return null;
             }
             finally
             {
@@ -827,42 +826,42 @@ namespace MoreDNC
         //解析資訊 2.解析UNIX並轉換成ListView
         private ListViewItem LoadListNetWork_UNIX(string str)
         {
-            ListViewItem item1 = null;
-            string[] strR = null;
-            DateTime intDateTime;
+            ListViewItem item = null;
+            string[] fields = null;
+            DateTime modified;
             try
             {
-                strR = str.Split(' ');
-                item1 = new ListViewItem(strR[8].ToString());
-                if (strR[0].StartsWith("d"))
+                fields = str.Split(' ');
+                item = new ListViewItem(fields[8]);
+                if (fields[0].StartsWith("d"))
                 {
-                    item1.SubItems.Add("");
-                    item1.SubItems.Add("DIR");
-                    item1.ImageIndex = 0;
+                    item.SubItems.Add("");
+                    item.SubItems.Add("DIR");
+                    item.ImageIndex = 0;
                 }
                 else
                 {
-                    item1.SubItems.Add(((long.Parse(strR[4]) + 1023) / 1024).ToString() + " KB");
-                    item1.SubItems.Add("FILE");
-                    item1.ImageIndex = 1;
+                    item.SubItems.Add(((long.Parse(fields[4]) + 1023) / 1024).ToString() + " KB");
+                    item.SubItems.Add("FILE");
+                    item.ImageIndex = 1;
                 }
-                if (strR[7].ToString().IndexOf(":") != -1)
+                if (fields[7].IndexOf(":") != -1)
                 {
-                    intDateTime = DateTime.Parse((DateTime.UtcNow.Year.ToString("0000") + strR[5].Substring(0, 3).ToString() + " " + strR[6].ToString() + " " + strR[7].ToString()));
+                    modified = DateTime.Parse((DateTime.UtcNow.Year.ToString("0000") + fields[5].Substring(0, 3).ToString() + " " + fields[6] + " " + fields[7]));
                 }
                 else
                 {
-                    intDateTime = DateTime.Parse(strR[7].ToString() + strR[5].ToString() + " " + strR[6].ToString());
+                    modified = DateTime.Parse(fields[7] + fields[5] + " " + fields[6]);
                 }
-                item1.SubItems.Add(intDateTime.ToString("yyyy/MM/dd tthh:mm:ss"));
-                return item1;
+                item.SubItems.Add(modified.ToString("yyyy/MM/dd tthh:mm:ss"));
+                return item;
             }
             catch (Exception e)
             {
                 MessageBox.Show(Program.Msgrm.GetString("資料格式不符請至參數設定重新設定資料格式") + "...!",
                     Program.Msgrm.GetString("訊息"),
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return item1 = null;
+                return null;
             }
             finally
             {
@@ -873,39 +872,39 @@ namespace MoreDNC
         //解析資訊 3.解析DOS並轉換成ListView
         private ListViewItem LoadListNetWork_DOS(string str)
         {
-            ListViewItem item1 = null;
-            string[] strR = null;
-            DateTime intDateTime;
+            ListViewItem item = null;
+            string[] fields = null;
+            DateTime modified;
             try
             {
-                strR = str.Split(' ');
-                item1 = new ListViewItem(strR[3].ToString());
-                if (strR[2].IndexOf("DIR") != -1)
+                fields = str.Split(' ');
+                item = new ListViewItem(fields[3]);
+                if (fields[2].IndexOf("DIR") != -1)
                 {
-                    item1.SubItems.Add("");
-                    item1.SubItems.Add("DIR");
-                    item1.ImageIndex = 0;
+                    item.SubItems.Add("");
+                    item.SubItems.Add("DIR");
+                    item.ImageIndex = 0;
                 }
                 else
                 {
-                    item1.SubItems.Add(((long.Parse(strR[2]) + 1023) / 1024).ToString() + " KB");
-                    item1.SubItems.Add("FILE");
-                    item1.ImageIndex = 1;
+                    item.SubItems.Add(((long.Parse(fields[2]) + 1023) / 1024).ToString() + " KB");
+                    item.SubItems.Add("FILE");
+                    item.ImageIndex = 1;
                 }
-                string[] strDR = strR[0].ToString().Split('-');
-                intDateTime = DateTime.ParseExact(strDR[2] + "/" + strDR[0] + "/" + strDR[1] + " " + strR[1].ToString(), "yy/MM/dd hh:mmtt", System.Globalization.CultureInfo.InvariantCulture);
+                string[] dateParts = fields[0].Split('-');
+                modified = DateTime.ParseExact(dateParts[2] + "/" + dateParts[0] + "/" + dateParts[1] + " " + fields[1], "yy/MM/dd hh:mmtt", System.Globalization.CultureInfo.InvariantCulture);
                 ///2009/01/07 上午10:25:12
                 ///03-04-09  08:07PM <DIR>          .net
                 ///03-04-09  08:07PM <DIR>          MyDocuments
-                item1.SubItems.Add(intDateTime.ToString("yyyy/MM/dd tthh:mm:ss"));
-                return item1;
+                item.SubItems.Add(modified.ToString("yyyy/MM/dd tthh:mm:ss"));
+                return item;
             }
             catch (Exception e)
             {
                 MessageBox.Show(Program.Msgrm.GetString("資料格式不符請至參數設定重新設定資料格式") + "...!",
                     Program.Msgrm.GetString("訊息"),
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return item1 = null;
+                return null;
             }
             finally
             {
@@ -1014,18 +1013,18 @@ namespace MoreDNC
         {
             try
             {
-                DateTime temp1 = new DateTime(1996, 1, 1, 0, 0, 0);
-                TimeSpan temp2 = DateTime.Now.Subtract(StartTime);
-                temp1 = temp1.Add(temp2);
+                DateTime clock = new DateTime(1996, 1, 1, 0, 0, 0);
+                TimeSpan elapsed = DateTime.Now.Subtract(StartTime);
+                clock = clock.Add(elapsed);
                 if (SendMode == true)
                 {
-                    toolStripStatusLabel2.Text = rm.GetString("toolStripStatusLabel2_SEND") + ":" + temp1.ToString("HH:mm:ss").Trim();
+                    toolStripStatusLabel2.Text = rm.GetString("toolStripStatusLabel2_SEND") + ":" + clock.ToString("HH:mm:ss").Trim();
                 }
                 else
                 {
-                    toolStripStatusLabel2.Text = rm.GetString("toolStripStatusLabel2_READ") + ":" + temp1.ToString("HH:mm:ss").Trim();
+                    toolStripStatusLabel2.Text = rm.GetString("toolStripStatusLabel2_READ") + ":" + clock.ToString("HH:mm:ss").Trim();
                 }
-                saveRsTime = temp1.ToString("HH:mm:ss");
+                saveRsTime = clock.ToString("HH:mm:ss");
             }
             catch (Exception e)
             {
@@ -1098,12 +1097,11 @@ namespace MoreDNC
             }
         }
         //儲存記錄
-        private int saveALogRecCOMNet(setNetWork NetWorks1, OleDbConnection obj, bool NetWork, string eventstr, string INorOut, string FileName, string ServerfileName)
+        private int saveALogRecCOMNet(setNetWork NetWorks1, OleDbConnection connection, bool NetWork, string eventstr, string INorOut, string FileName, string ServerfileName)
         {
             string sql;
             OleDbCommand myCommand;
-            int temp1;
-            int temp;
+            int added;
             try
             {
                 if (FileName != null)
@@ -1122,21 +1120,19 @@ namespace MoreDNC
                     myCommand.Parameters.AddWithValue("@IO", "" + INorOut);
                     myCommand.Parameters.AddWithValue("@FileName", FileName.Replace(@"\\", @"\"));
                     myCommand.Parameters.AddWithValue("@ServerFileName", ServerfileName.Replace(@"\\", @"\"));
-                    temp = myCommand.ExecuteNonQuery();
+                    added = myCommand.ExecuteNonQuery();
                     myCommand.Dispose();
-                    temp1 = temp;
                 }
                 else
                 {
-                    temp1 = 0;
+                    added = 0;
                 }
-                return temp1;
+                return added;
             }
             catch (Exception ex)
             {
                 Msgbox.ErrMsgBox(ex);
-                temp1 = 0;
-                return temp1;
+                return 0;
             }
             finally
             {
@@ -1243,35 +1239,35 @@ namespace MoreDNC
         //處理退出字串
         private string RemovePathstr(string str)
         {
-            string strR = null;
-            string[] strP = null;
+            string parent = null;
+            string[] parts = null;
             try
             {
-                if (str.Length <= OldPahtDir.Length)
+                if (str.Length <= StartPathDir.Length)
                 {
-                    return strR = str;
+                    return str;
                 }
                 if (str.IndexOf(@"\") != -1)
                 {
-                    strP = str.Split('\\');
-                    for (int i = 0; i <= strP.Length - 2; i++)
+                    parts = str.Split('\\');
+                    for (int i = 0; i <= parts.Length - 2; i++)
                     {
 
-                        strR = strR + @"\" + strP[i];
+                        parent = parent + @"\" + parts[i];
                     }
 
-                    strR = strR.Replace(@"\\", @"\");
-                    return strR;
+                    parent = parent.Replace(@"\\", @"\");
+                    return parent;
                 }
                 else
                 {
-                    return strR = str.Replace(@"\\", @"\");
+                    return str.Replace(@"\\", @"\");
                 }
             }
             catch (Exception e)
             {
                 Msgbox.ErrMsgBox(e);
-                return strR = str;
+                return str;
             }
             finally
             {
@@ -1417,25 +1413,24 @@ namespace MoreDNC
         private string GetServerFileName(string str)
         {
             int I;
-            string[] strR;
-            string ServerFileName = null;
-            string strTemp;
+            string[] parts;
+            string fileName = null;
             try
             {
-                strR = str.Split('\\', '/');
-                for (I = strR.Length - 1; I >= 0; I--)
+                parts = str.Split('\\', '/');
+                for (I = parts.Length - 1; I >= 0; I--)
                 {
-                    if (strR[I].ToString() != "")
+                    if (parts[I] != "")
                     {
-                        ServerFileName = strR[I];
+                        fileName = parts[I];
                         break;
                     }
                 }
-                return strTemp = ServerFileName;
+                return fileName;
             }
             catch (Exception e)
             {
-                return strTemp = null;
+                return null;
             }
             finally
             {
@@ -1447,32 +1442,31 @@ namespace MoreDNC
         private string checkServerFileName(string str)
         {
             int I;
-            string[] strR;
-            string ServerFileName = null;
-            string strTemp;
+            string[] parts;
+            string fileName = null;
             try
             {
-                strR = str.Split('\\', '/');
-                for (I = strR.Length - 1; I >= 0; I--)
+                parts = str.Split('\\', '/');
+                for (I = parts.Length - 1; I >= 0; I--)
                 {
-                    if (strR[I].ToString() != "")
+                    if (parts[I] != "")
                     {
-                        ServerFileName = strR[I];
+                        fileName = parts[I];
                         break;
                     }
                 }
                 for (I = 0; I <= listView1.Items.Count - 1; I++)
                 {
-                    if (listView1.Items[I].SubItems[static_LanGroup.GetListCol2(listView1, rm.GetString("名稱"))].Text.ToString() == ServerFileName)
+                    if (listView1.Items[I].SubItems[static_LanGroup.GetListCol2(listView1, rm.GetString("名稱"))].Text.ToString() == fileName)
                     {
-                        return strTemp = ServerFileName;
+                        return fileName;
                     }
                 }
                 return "";
             }
             catch (Exception e)
             {
-                return strTemp = null;
+                return null;
             }
             finally
             {
@@ -1481,23 +1475,22 @@ namespace MoreDNC
         }
         private void STOR(DragEventArgs e)
         {
-            string strR;
-            string[] strArray = (string[])e.Data.GetData(DataFormats.FileDrop, false);
-            string Files = null;
-            Files = (string)e.Data.GetData(DataFormats.Text, false);
-            if (strArray != null)
+            string existingName;
+            string[] droppedFiles = (string[])e.Data.GetData(DataFormats.FileDrop, false);
+            string droppedText = (string)e.Data.GetData(DataFormats.Text, false);
+            if (droppedFiles != null)
             {
-                strR = checkServerFileName(strArray[0].ToString());
-                ServerFileName = GetServerFileName(strArray[0].ToString());
-                this.clientFileName = strArray[0];
+                existingName = checkServerFileName(droppedFiles[0]);
+                ServerFileName = GetServerFileName(droppedFiles[0]);
+                this.clientFileName = droppedFiles[0];
             }
             else
             {
-                strR = checkServerFileName(Files);
-                ServerFileName = GetServerFileName(Files);
-                this.clientFileName = Files;
+                existingName = checkServerFileName(droppedText);
+                ServerFileName = GetServerFileName(droppedText);
+                this.clientFileName = droppedText;
             }
-            if (strR != "" && strR != null)
+            if (existingName != "" && existingName != null)
             {
                 DialogResult result;
                 result = MessageBox.Show("[伺服器]檔案名稱【" + ServerFileName + "】已存在,是否確認取代檔案...?!", "確認取代檔案",
@@ -1687,7 +1680,6 @@ namespace MoreDNC
         private void xdncBarStyle(int mode)
         {
 
-            int a;
             try
             {
                 Thread t;
@@ -1697,10 +1689,9 @@ namespace MoreDNC
                 {
                     if (this.XdncBar.InvokeRequired)
                     {
-                        a = mode;
                         this.XdncBar.Focus();
                         this.XdncBar.Invoke(new
-                            BarDelegate(this.xdncBarStyle), new object[] { a });
+                            BarDelegate(this.xdncBarStyle), new object[] { mode });
 
                     }
                     else
@@ -1727,8 +1718,8 @@ namespace MoreDNC
         }
         private void SetXdncBar2(long Sum, long Max, byte[] str, bool mode)
         {
-            double I = 0;
-            float II = 0;
+            double ratio = 0;
+            float percent = 0;
             try
             {
                 if (this.XdncBar.InvokeRequired)
@@ -1744,13 +1735,13 @@ namespace MoreDNC
                 else
                 {
                     if (Sum == 0 && Max == 0)
-                        I = 0;
+                        ratio = 0;
                     else
-                        I = (double)Sum / (double)Max;
-                    II = float.Parse(I.ToString("0.00")) * 100;
-                    if (II < 100)
+                        ratio = (double)Sum / (double)Max;
+                    percent = float.Parse(ratio.ToString("0.00")) * 100;
+                    if (percent < 100)
                     {
-                        XdncBar.Value = (int)II;
+                        XdncBar.Value = (int)percent;
                         Label.Text = rm.GetString("Label_SEND") + " " + Sum.ToString("0").Trim() + "/" + Max.ToString("0").Trim();
                     }
                     else
@@ -1827,13 +1818,12 @@ namespace MoreDNC
         {
             try
             {
-                MsCommInfo fch = null;
-                fch = new MsCommInfo();
-                fch.Edit_Or_ADD = "edit";
-                fch.DncName = DncName;
-                fch.ShowDialog();
-                DncName = fch.DncName;
-                fch.Dispose();
+                MsCommInfo settingsForm = new MsCommInfo();
+                settingsForm.Edit_Or_ADD = "edit";
+                settingsForm.DncName = DncName;
+                settingsForm.ShowDialog();
+                DncName = settingsForm.DncName;
+                settingsForm.Dispose();
                 this.SetThisTest();
                 static_LanGroup.frmMain.MarkList();
                 //重開顯示視窗
@@ -1927,20 +1917,20 @@ namespace MoreDNC
 
         private void NetWoriDIR_DragDrop(object sender, System.Windows.Forms.DragEventArgs e)
         {
-            string[] strArray = null;
-            string Files = null;
+            string[] droppedFiles = null;
+            string droppedText = null;
             try
             {
                 if (this.Mode != "RETR")
                 {
-                    strArray = (string[])e.Data.GetData(DataFormats.FileDrop, false);
-                    Files = (string)e.Data.GetData(DataFormats.Text, false);
+                    droppedFiles = (string[])e.Data.GetData(DataFormats.FileDrop, false);
+                    droppedText = (string)e.Data.GetData(DataFormats.Text, false);
                 }
-                if (Files == "\x11" + "GetPath")
+                if (droppedText == "\x11" + "GetPath")
                 {
                     return;
                 }
-                if ((strArray != null) || ((Files != null) && (Files != "")))
+                if ((droppedFiles != null) || ((droppedText != null) && (droppedText != "")))
                 {
                     Mode = null;
                 }
