@@ -562,12 +562,11 @@ namespace MoreDNC
         {
             try
             {
-                MsCommInfo fch = null;
-                fch = new MsCommInfo();
-                fch.Edit_Or_ADD = "edit";
-                fch.DncName = DncName;
-                fch.ShowDialog();
-                fch.Dispose();
+                MsCommInfo settingsForm = new MsCommInfo();
+                settingsForm.Edit_Or_ADD = "edit";
+                settingsForm.DncName = DncName;
+                settingsForm.ShowDialog();
+                settingsForm.Dispose();
                 this.SetThisTest();
             }
             catch (Exception ex)
@@ -737,18 +736,18 @@ namespace MoreDNC
         {
             try
             {
-                DateTime temp1 = new DateTime(1996, 1, 1, 0, 0, 0);
-                TimeSpan temp2 = DateTime.Now.Subtract(StartTime);
-                temp1 = temp1.Add(temp2);
+                DateTime clock = new DateTime(1996, 1, 1, 0, 0, 0);
+                TimeSpan elapsed = DateTime.Now.Subtract(StartTime);
+                clock = clock.Add(elapsed);
                 if (SendMode == true)
                 {
-                    toolStripStatusLabel2.Text = "｜傳送:" + temp1.ToString("HH:mm:ss").Trim();
+                    toolStripStatusLabel2.Text = "｜傳送:" + clock.ToString("HH:mm:ss").Trim();
                 }
                 else
                 {
-                    toolStripStatusLabel2.Text = "｜接收:" + temp1.ToString("HH:mm:ss").Trim();
+                    toolStripStatusLabel2.Text = "｜接收:" + clock.ToString("HH:mm:ss").Trim();
                 }
-                saveRsTime = temp1.ToString("HH:mm:ss");
+                saveRsTime = clock.ToString("HH:mm:ss");
             }
             catch (Exception e)
             {
@@ -823,12 +822,11 @@ namespace MoreDNC
             }
         }
         //儲存記錄
-        private int saveALogRecCOMNet(setMscomm Mscomm1, OleDbConnection obj, bool NetWork, string eventstr, string INorOut, string FileName, string ServerfileName)
+        private int saveALogRecCOMNet(setMscomm Mscomm1, OleDbConnection connection, bool NetWork, string eventstr, string INorOut, string FileName, string ServerfileName)
         {
             string sql;
             OleDbCommand myCommand;
-            int temp1;
-            int temp;
+            int added;
             try
             {
                 if (FileName != null)
@@ -847,21 +845,19 @@ namespace MoreDNC
                     myCommand.Parameters.AddWithValue("@IO", "" + INorOut);
                     myCommand.Parameters.AddWithValue("@FileName", FileName.Replace(@"\\", @"\"));
                     myCommand.Parameters.AddWithValue("@ServerFileName", ("" + ServerfileName).Replace(@"\\", @"\"));
-                    temp = myCommand.ExecuteNonQuery();
+                    added = myCommand.ExecuteNonQuery();
                     myCommand.Dispose();
-                    temp1 = temp;
                 }
                 else
                 {
-                    temp1 = 0;
+                    added = 0;
                 }
-                return temp1;
+                return added;
             }
             catch (Exception ex)
             {
                 Msgbox.ErrMsgBox(ex);
-                temp1 = 0;
-                return temp1;
+                return 0;
             }
             finally
             {
@@ -873,8 +869,8 @@ namespace MoreDNC
         private delegate void BarDelegate(long Sum, long Max, bool mode);
         private void SetXdncBar2(long Sum, long Max, bool mode)
         {
-            double I = 0;
-            float II = 0;
+            double ratio = 0;
+            float percent = 0;
             try
             {
                 TimeTick();
@@ -885,13 +881,13 @@ namespace MoreDNC
                 else
                 {
                     if (Sum == 0 && Max == 0)
-                        I = 0;
+                        ratio = 0;
                     else
-                        I = (double)Sum / (double)Max;
-                    II = float.Parse(I.ToString("0.00")) * 100;
-                    if (II < 100)
+                        ratio = (double)Sum / (double)Max;
+                    percent = float.Parse(ratio.ToString("0.00")) * 100;
+                    if (percent < 100)
                     {
-                        XdncBar.Value = (int)II;
+                        XdncBar.Value = (int)percent;
                     }
                     else
                     {
