@@ -836,9 +836,9 @@ namespace MoreDNC
                 myCommand.Parameters.AddWithValue("@" + box.Name, box.Text);
             }
             myCommand.Parameters.AddWithValue("@name", "" + DncName);
-            int temp = myCommand.ExecuteNonQuery();
+            int rows = myCommand.ExecuteNonQuery();
             myCommand.Dispose();
-            return temp;
+            return rows;
         }
 
         //重設

@@ -301,9 +301,9 @@ namespace MoreDNC
             myCommand.Parameters.AddWithValue("@PathDir", textBox3.Text);
             myCommand.Parameters.AddWithValue("@Setting1", checkBox1.Checked);
             myCommand.Parameters.AddWithValue("@Setting2", long.Parse(textBox4.Text));
-            int temp = myCommand.ExecuteNonQuery();
+            int rows = myCommand.ExecuteNonQuery();
             myCommand.Dispose();
-            return temp;
+            return rows;
         }
 
         //重設
