@@ -19,7 +19,7 @@ namespace MoreDNC {
         
 
         private string temptext;
-        private Stream TempAutio;
+        private Stream TempAudio;
         private Image TempImage;
         /// <summary>
         /// Saves only the first format found, checked in the order audio, file list, image, text,
@@ -28,7 +28,7 @@ namespace MoreDNC {
         public void CopyDrag(string str) {
             try {
                 if (Clipboard.ContainsAudio()) {
-                    TempAutio = Clipboard.GetAudioStream();
+                    TempAudio = Clipboard.GetAudioStream();
                 } else if (Clipboard.ContainsFileDropList()) {
                     //do nothing
                 } else if (Clipboard.ContainsImage()) {
