@@ -638,7 +638,7 @@ namespace MoreDNC
                     {
                         Application.DoEvents();
                         Application.DoEvents();
-                        key = static_LanGroup.GetKeyState(1);
+                        key = static_LanGroup.GetKeyState((int)Keys.LButton);
                         if (!(key < 0))
                         {
                             if ((this.Mode == "RETR") && (RETRBool == true))
@@ -1519,9 +1519,9 @@ namespace MoreDNC
                     string TempPath = (XdncFilePath + @"\" + clientFileName);
                     if (!IsInsideFolder(XdncFilePath, TempPath))
                     {
-                        Program.mouse_event(2, 0, 0, 0, 0);
+                        Program.mouse_event((uint)Program.MouseEventFlags.LEFTDOWN, 0, 0, 0, 0);
                         Thread.Sleep(10);
-                        Program.mouse_event(4, 0, 0, 0, 0);
+                        Program.mouse_event((uint)Program.MouseEventFlags.LEFTUP, 0, 0, 0, 0);
                         return;
                     }
                     ServerFileName = GetServerFileName(TempPath);
@@ -1532,15 +1532,15 @@ namespace MoreDNC
                             MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                         if (result == DialogResult.No)
                         {
-                            Program.mouse_event(2, 0, 0, 0, 0);
+                            Program.mouse_event((uint)Program.MouseEventFlags.LEFTDOWN, 0, 0, 0, 0);
                             Thread.Sleep(10);
-                            Program.mouse_event(4, 0, 0, 0, 0);
+                            Program.mouse_event((uint)Program.MouseEventFlags.LEFTUP, 0, 0, 0, 0);
                             return;
                         }
                     }
-                    Program.mouse_event(2, 0, 0, 0, 0);
+                    Program.mouse_event((uint)Program.MouseEventFlags.LEFTDOWN, 0, 0, 0, 0);
                     Thread.Sleep(10);
-                    Program.mouse_event(4, 0, 0, 0, 0);
+                    Program.mouse_event((uint)Program.MouseEventFlags.LEFTUP, 0, 0, 0, 0);
                     NetWorkRead();
                 }
 
