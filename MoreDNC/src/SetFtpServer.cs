@@ -240,13 +240,13 @@ namespace MoreDNC
         {
             try
             {
-                SetFtpS SetF = static_LanGroup.ReadFtpServer();
-                textBox1.Text = SetF.IP;
-                textBox2.Text = SetF.Port;
-                comboBox1.SelectedIndex = comboBox1.Items.IndexOf("" + SetF.Mode);
-                textBox3.Text = SetF.Path;
-                checkBox1.Checked = SetF.Setting1;
-                textBox4.Text = SetF.Setting2.ToString();
+                SetFtpS server = static_LanGroup.ReadFtpServer();
+                textBox1.Text = server.IP;
+                textBox2.Text = server.Port;
+                comboBox1.SelectedIndex = comboBox1.Items.IndexOf("" + server.Mode);
+                textBox3.Text = server.Path;
+                checkBox1.Checked = server.Setting1;
+                textBox4.Text = server.Setting2.ToString();
             }
             catch (Exception ex)
             {
