@@ -211,7 +211,6 @@ namespace FtpClassGroup
 			catch (SocketException ex)
 			{
 				ProjectData.SetProjectError(ex);
-				SocketException ex2 = ex;
 				ProjectData.ClearProjectError();
 			}
 			catch (Exception projectError)
@@ -300,14 +299,12 @@ namespace FtpClassGroup
 				catch (SocketException ex)
 				{
 					ProjectData.SetProjectError(ex);
-					SocketException ex2 = ex;
 					command = "quit";
 					ProjectData.ClearProjectError();
 				}
 				catch (Exception projectError)
 				{
 					ProjectData.SetProjectError(projectError);
-					Exception ex3 = projectError;
 					command = "quit";
 					ProjectData.ClearProjectError();
 				}
@@ -323,13 +320,11 @@ namespace FtpClassGroup
 			catch (SocketException ex4)
 			{
 				ProjectData.SetProjectError(ex4);
-				SocketException ex5 = ex4;
 				ProjectData.ClearProjectError();
 			}
 			catch (Exception projectError2)
 			{
 				ProjectData.SetProjectError(projectError2);
-				Exception ex6 = projectError2;
 				ProjectData.ClearProjectError();
 			}
 			finally
@@ -351,13 +346,11 @@ namespace FtpClassGroup
 			catch (SocketException ex)
 			{
 				ProjectData.SetProjectError(ex);
-				SocketException ex2 = ex;
 				ProjectData.ClearProjectError();
 			}
 			catch (Exception projectError)
 			{
 				ProjectData.SetProjectError(projectError);
-				Exception ex3 = projectError;
 				ProjectData.ClearProjectError();
 			}
 			finally
@@ -504,13 +497,11 @@ namespace FtpClassGroup
 			catch (SocketException ex)
 			{
 				ProjectData.SetProjectError(ex);
-				SocketException ex2 = ex;
 				ProjectData.ClearProjectError();
 			}
 			catch (Exception projectError)
 			{
 				ProjectData.SetProjectError(projectError);
-				Exception ex3 = projectError;
 				this.showMessage("501 " + verb + " syntax.");
 				ProjectData.ClearProjectError();
 			}
@@ -581,7 +572,6 @@ namespace FtpClassGroup
 			catch (Exception projectError)
 			{
 				ProjectData.SetProjectError(projectError);
-				Exception ex = projectError;
 				if (this.PORTClient != null)
 				{
 					this.PORTClient.Client.Shutdown(SocketShutdown.Both);
@@ -622,7 +612,6 @@ namespace FtpClassGroup
 			catch (Exception projectError)
 			{
 				ProjectData.SetProjectError(projectError);
-				Exception ex = projectError;
 				this.showMessage("550 Access denied or directory dosen't exist !");
 				result = null;
 				ProjectData.ClearProjectError();
@@ -656,14 +645,12 @@ namespace FtpClassGroup
 			catch (SocketException ex)
 			{
 				ProjectData.SetProjectError(ex);
-				SocketException ex2 = ex;
 				result = null;
 				ProjectData.ClearProjectError();
 			}
 			catch (Exception projectError)
 			{
 				ProjectData.SetProjectError(projectError);
-				Exception ex3 = projectError;
 				this.showMessage("550 Access denied or directory dosen't exist !");
 				result = null;
 				ProjectData.ClearProjectError();
@@ -736,7 +723,6 @@ namespace FtpClassGroup
 			catch (Exception projectError)
 			{
 				ProjectData.SetProjectError(projectError);
-				Exception ex = projectError;
 				ProjectData.ClearProjectError();
 			}
 			finally
@@ -806,7 +792,6 @@ namespace FtpClassGroup
 			catch (Exception projectError)
 			{
 				ProjectData.SetProjectError(projectError);
-				Exception ex = projectError;
 				socket.Shutdown(SocketShutdown.Both);
 				socket.Close();
 				ProjectData.ClearProjectError();
@@ -831,7 +816,6 @@ namespace FtpClassGroup
 			catch (Exception projectError)
 			{
 				ProjectData.SetProjectError(projectError);
-				Exception ex = projectError;
 				socket.Shutdown(SocketShutdown.Both);
 				socket.Close();
 				ProjectData.ClearProjectError();
@@ -860,7 +844,6 @@ namespace FtpClassGroup
 			catch (Exception projectError)
 			{
 				ProjectData.SetProjectError(projectError);
-				Exception ex = projectError;
 				ProjectData.ClearProjectError();
 			}
 			finally
@@ -940,7 +923,6 @@ namespace FtpClassGroup
 			catch (Exception projectError)
 			{
 				ProjectData.SetProjectError(projectError);
-				Exception ex = projectError;
 				ProjectData.ClearProjectError();
 			}
 			finally
@@ -1021,7 +1003,6 @@ namespace FtpClassGroup
 			catch (Exception projectError)
 			{
 				ProjectData.SetProjectError(projectError);
-				Exception ex = projectError;
 				ProjectData.ClearProjectError();
 			}
 			finally
@@ -1075,7 +1056,6 @@ namespace FtpClassGroup
 			catch (Exception projectError)
 			{
 				ProjectData.SetProjectError(projectError);
-				Exception ex = projectError;
 				this.showMessage(string.Concat(new string[]
 				{
 					"550 ",
@@ -1117,7 +1097,6 @@ namespace FtpClassGroup
 			catch (Exception projectError)
 			{
 				ProjectData.SetProjectError(projectError);
-				Exception ex = projectError;
 				this.showMessage("550 " + ftpPath + ": Cannot create a file/path when that file/path already exists.");
 				ProjectData.ClearProjectError();
 			}
@@ -1269,7 +1248,6 @@ namespace FtpClassGroup
 			catch (Exception projectError)
 			{
 				ProjectData.SetProjectError(projectError);
-				Exception ex = projectError;
 				tcpClient.Client.Shutdown(SocketShutdown.Both);
 				tcpClient.Close();
 				ProjectData.ClearProjectError();
@@ -1461,7 +1439,6 @@ namespace FtpClassGroup
 			catch (Exception projectError)
 			{
 				ProjectData.SetProjectError(projectError);
-				Exception ex = projectError;
 				result = null;
 				ProjectData.ClearProjectError();
 			}
@@ -1491,7 +1468,6 @@ namespace FtpClassGroup
 					catch (Exception projectError)
 					{
 						ProjectData.SetProjectError(projectError);
-						Exception ex = projectError;
 						this.PASVNumValue = checked(this.PASVNumValue + 1L);
 						ProjectData.ClearProjectError();
 					}
@@ -1511,7 +1487,6 @@ namespace FtpClassGroup
 			catch (Exception projectError2)
 			{
 				ProjectData.SetProjectError(projectError2);
-				Exception ex2 = projectError2;
 				this.showMessage("530 PASV Error!.");
 				ProjectData.ClearProjectError();
 			}
@@ -1557,7 +1532,6 @@ namespace FtpClassGroup
 			catch (Exception projectError)
 			{
 				ProjectData.SetProjectError(projectError);
-				Exception ex = projectError;
 				this.showMessage("500 PORT number syntax.");
 				ProjectData.ClearProjectError();
 			}
@@ -1591,7 +1565,6 @@ namespace FtpClassGroup
 			catch (Exception projectError)
 			{
 				ProjectData.SetProjectError(projectError);
-				Exception ex = projectError;
 				this.showMessage("500 TYPE syntax.");
 				ProjectData.ClearProjectError();
 			}
@@ -1621,7 +1594,6 @@ namespace FtpClassGroup
 			catch (Exception projectError)
 			{
 				ProjectData.SetProjectError(projectError);
-				Exception ex = projectError;
 				this.showMessage("500 User syntax.");
 				ProjectData.ClearProjectError();
 			}
@@ -1648,7 +1620,6 @@ namespace FtpClassGroup
 			catch (Exception projectError)
 			{
 				ProjectData.SetProjectError(projectError);
-				Exception ex = projectError;
 				this.showMessage("500 User syntax.");
 				ProjectData.ClearProjectError();
 			}
@@ -1676,7 +1647,6 @@ namespace FtpClassGroup
 			catch (Exception projectError)
 			{
 				ProjectData.SetProjectError(projectError);
-				Exception ex = projectError;
 				ProjectData.ClearProjectError();
 			}
 			finally
@@ -1702,7 +1672,6 @@ namespace FtpClassGroup
 			catch (Exception projectError)
 			{
 				ProjectData.SetProjectError(projectError);
-				Exception ex = projectError;
 				ProjectData.ClearProjectError();
 			}
 			finally
@@ -1730,7 +1699,6 @@ namespace FtpClassGroup
 			catch (Exception projectError)
 			{
 				ProjectData.SetProjectError(projectError);
-				Exception ex = projectError;
 				ProjectData.ClearProjectError();
 			}
 			finally
@@ -1756,7 +1724,6 @@ namespace FtpClassGroup
 			catch (Exception projectError)
 			{
 				ProjectData.SetProjectError(projectError);
-				Exception ex = projectError;
 				ProjectData.ClearProjectError();
 			}
 			finally
@@ -1787,7 +1754,6 @@ namespace FtpClassGroup
 			catch (Exception projectError)
 			{
 				ProjectData.SetProjectError(projectError);
-				Exception ex = projectError;
 				ProjectData.ClearProjectError();
 			}
 			finally
@@ -1808,7 +1774,6 @@ namespace FtpClassGroup
 			catch (Exception projectError)
 			{
 				ProjectData.SetProjectError(projectError);
-				Exception ex = projectError;
 				ProjectData.ClearProjectError();
 			}
 			finally
@@ -1829,7 +1794,6 @@ namespace FtpClassGroup
 			catch (Exception projectError)
 			{
 				ProjectData.SetProjectError(projectError);
-				Exception ex = projectError;
 				ProjectData.ClearProjectError();
 			}
 			finally
@@ -1858,7 +1822,6 @@ namespace FtpClassGroup
 			catch (Exception projectError)
 			{
 				ProjectData.SetProjectError(projectError);
-				Exception ex = projectError;
 				ProjectData.ClearProjectError();
 			}
 			finally
@@ -1882,7 +1845,6 @@ namespace FtpClassGroup
 			catch (Exception projectError)
 			{
 				ProjectData.SetProjectError(projectError);
-				Exception ex = projectError;
 				this.showMessage("501 MODE syntax.");
 				ProjectData.ClearProjectError();
 			}
@@ -1907,7 +1869,6 @@ namespace FtpClassGroup
 			catch (Exception projectError)
 			{
 				ProjectData.SetProjectError(projectError);
-				Exception ex = projectError;
 				this.showMessage("501 STRU syntax.");
 				ProjectData.ClearProjectError();
 			}
@@ -1962,7 +1923,6 @@ namespace FtpClassGroup
 			catch (Exception projectError)
 			{
 				ProjectData.SetProjectError(projectError);
-				Exception ex = projectError;
 				this.showMessage("426 Connection closed; transfer aborted.");
 				ProjectData.ClearProjectError();
 			}
@@ -2022,7 +1982,6 @@ namespace FtpClassGroup
 			catch (Exception projectError)
 			{
 				ProjectData.SetProjectError(projectError);
-				Exception ex = projectError;
 				this.showMessage("426 Connection closed; transfer aborted.");
 				ProjectData.ClearProjectError();
 			}
