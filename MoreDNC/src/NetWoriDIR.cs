@@ -1355,7 +1355,7 @@ namespace MoreDNC
                 Sock = new SockClass(thisNetWork);
                 Sock.NetWorkDir = NetPathDir;
                 Sock.clientFile = ClientFileName;
-                Sock.servertFile = ServerFileName;
+                Sock.serverFile = ServerFileName;
                 Sock.StartXdncBar1 += new SockClass.StartXdncBar(SetXdncBar2);
                 Sock.xdncBarStyle1 += new SockClass.xdncBarStyle(xdncBarStyle);
                 ButtonEven("傳送開始");
@@ -1385,7 +1385,7 @@ namespace MoreDNC
                 Sock = new SockClass(thisNetWork);
                 Sock.NetWorkDir = NetPathDir;
                 Sock.clientFile = ClientFileName;
-                Sock.servertFile = ServerFileName;
+                Sock.serverFile = ServerFileName;
                 Sock.StartXdncBar1 += new SockClass.StartXdncBar(SetXdncBar2);
                 ButtonEven("傳送開始");
                 Sock.SendData(thisNetWork.ServerIP, thisNetWork.ServerPort);
@@ -1716,7 +1716,7 @@ namespace MoreDNC
                 GC.Collect();
             }
         }
-        private void SetXdncBar2(long Sum, long Max, byte[] str, bool mode)
+        private void SetXdncBar2(long Sum, long Max, byte[] block, bool mode)
         {
             double ratio = 0;
             float percent = 0;
@@ -1724,7 +1724,7 @@ namespace MoreDNC
             {
                 if (this.XdncBar.InvokeRequired)
                 {
-                    this.XdncBar.Invoke(new SockClass.StartXdncBar(this.SetXdncBar2), new object[] { Sum, Max, str, mode });
+                    this.XdncBar.Invoke(new SockClass.StartXdncBar(this.SetXdncBar2), new object[] { Sum, Max, block, mode });
                     return;
                 }
                 TimeTick();

@@ -20,9 +20,9 @@ namespace MoreDNC
         /// </summary>
         /// <param name="Sum">進度目前傳輸位置</param>
         /// <param name="value">進度條目前的數值</param>
-        /// <param name="str">傳遞的字串內容</param>
+        /// <param name="block">傳遞的資料區塊</param>
         /// <param name="mode">傳遞模式</param>
-        public delegate void StartXdncBar(long Sum, long value,byte[] str,bool mode);
+        public delegate void StartXdncBar(long Sum, long value,byte[] block,bool mode);
 
         /// <summary>
         /// bar樣式
@@ -63,7 +63,7 @@ namespace MoreDNC
             get { return client_filestr ; }
         }
 
-        public string servertFile
+        public string serverFile
         {
             set { server_filestr = value; }
             get { return server_filestr; }
@@ -178,14 +178,14 @@ namespace MoreDNC
                     
                     // With no server name given, the last segment of the local path is the remote
                     // name.
-                    if (servertFile == null || servertFile == "")
+                    if (serverFile == null || serverFile == "")
                     {
                         if (checkErr(showMessage("RETR " + GetFileName())) == 0)	//發出傳檔指令
                             return 0;
                     }
                     else
                     {
-                        if (checkErr(showMessage("RETR " + servertFile)) == 0)	//發出傳檔指令
+                        if (checkErr(showMessage("RETR " + serverFile)) == 0)	//發出傳檔指令
                             return 0;
                     }
 
@@ -231,14 +231,14 @@ namespace MoreDNC
             {
                 if (connect(serverIP, serverPORT, clientFile) == 1)
                 {
-                    if (servertFile == null || servertFile == "")
+                    if (serverFile == null || serverFile == "")
                     {
                         if (checkErr(showMessage("STOR " + GetFileName())) == 0)	//STOR指令
                             return 0;
                     }
                     else
                     {
-                        if (checkErr(showMessage("STOR " + servertFile)) == 0)	//STOR指令
+                        if (checkErr(showMessage("STOR " + serverFile)) == 0)	//STOR指令
                             return 0;
                     }
 

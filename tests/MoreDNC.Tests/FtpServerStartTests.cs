@@ -29,7 +29,7 @@ namespace MoreDNC.Tests
             send.StartXdncBar1 += (sum, max, str, mode) => { };
             Assert.Equal(1, send.SendData("127.0.0.1", 2221));
             Assert.Equal("O8\r\n", File.ReadAllText(Path.Combine(root, "O8.nc")));
-            SockClass receive = new SockClass(station) { clientFile = Path.Combine(local, "O7.nc"), servertFile = "O7.nc" };
+            SockClass receive = new SockClass(station) { clientFile = Path.Combine(local, "O7.nc"), serverFile = "O7.nc" };
             receive.StartXdncBar1 += (sum, max, str, mode) => { };
             receive.xdncBarStyle1 += mode => { };
             Assert.Equal(1, receive.ReceiveData("127.0.0.1", 2221));

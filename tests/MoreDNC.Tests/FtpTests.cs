@@ -28,15 +28,15 @@ namespace MoreDNC.Tests
 
             string local = Env.NewFolder("local");
             File.WriteAllText(Path.Combine(local, "O2000.nc"), "G01 X10\r\n");
-            SockClass send = new SockClass(station) { clientFile = Path.Combine(local, "O2000.nc"), servertFile = "O2000.nc" };
+            SockClass send = new SockClass(station) { clientFile = Path.Combine(local, "O2000.nc"), serverFile = "O2000.nc" };
             send.StartXdncBar1 += (sum, max, str, mode) => { };
             Assert.Equal(1, send.SendData(station.ServerIP, station.ServerPort));
             Assert.Equal("G01 X10\r\n", File.ReadAllText(Path.Combine(root, "O2000.nc")));
-            SockClass canceled = new SockClass(station) { clientFile = Path.Combine(local, "O2000.nc"), servertFile = "O3000.nc", SetEnd = true };
+            SockClass canceled = new SockClass(station) { clientFile = Path.Combine(local, "O2000.nc"), serverFile = "O3000.nc", SetEnd = true };
             canceled.StartXdncBar1 += (sum, max, str, mode) => { };
             Assert.Equal(0, canceled.SendData(station.ServerIP, station.ServerPort));
 
-            SockClass receive = new SockClass(station) { clientFile = Path.Combine(local, "back.nc"), servertFile = "O1000.nc" };
+            SockClass receive = new SockClass(station) { clientFile = Path.Combine(local, "back.nc"), serverFile = "O1000.nc" };
             receive.StartXdncBar1 += (sum, max, str, mode) => { };
             receive.xdncBarStyle1 += mode => { };
             Assert.Equal(1, receive.ReceiveData(station.ServerIP, station.ServerPort));
