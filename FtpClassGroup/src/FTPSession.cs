@@ -216,8 +216,7 @@ namespace FtpClassGroup
 			catch (Exception projectError)
 			{
 				ProjectData.SetProjectError(projectError);
-				Exception ex3 = projectError;
-				Interaction.MsgBox(ex3.StackTrace, MsgBoxStyle.Critical, "FTPSession_Close");
+				Interaction.MsgBox(projectError.StackTrace, MsgBoxStyle.Critical, "FTPSession_Close");
 				ProjectData.ClearProjectError();
 			}
 			finally
@@ -1141,8 +1140,7 @@ namespace FtpClassGroup
 			catch (Exception projectError)
 			{
 				ProjectData.SetProjectError(projectError);
-				Exception ex = projectError;
-				this.showMessage("500 " + ex.StackTrace.ToString());
+				this.showMessage("500 " + projectError.StackTrace.ToString());
 				ProjectData.ClearProjectError();
 			}
 			finally
@@ -1191,8 +1189,7 @@ namespace FtpClassGroup
 			catch (Exception projectError)
 			{
 				ProjectData.SetProjectError(projectError);
-				Exception ex = projectError;
-				this.showMessage("500 " + ex.StackTrace.ToString());
+				this.showMessage("500 " + projectError.StackTrace.ToString());
 				ProjectData.ClearProjectError();
 			}
 			finally
