@@ -316,14 +316,14 @@ namespace FtpClassGroup
 					this.clientSocket.Close();
 				}
 			}
-			catch (SocketException ex4)
+			catch (SocketException ex)
 			{
-				ProjectData.SetProjectError(ex4);
+				ProjectData.SetProjectError(ex);
 				ProjectData.ClearProjectError();
 			}
-			catch (Exception projectError2)
+			catch (Exception projectError)
 			{
-				ProjectData.SetProjectError(projectError2);
+				ProjectData.SetProjectError(projectError);
 				ProjectData.ClearProjectError();
 			}
 			finally
@@ -1481,9 +1481,9 @@ namespace FtpClassGroup
 				portLow = null;
 				hostPort = null;
 			}
-			catch (Exception projectError2)
+			catch (Exception projectError)
 			{
-				ProjectData.SetProjectError(projectError2);
+				ProjectData.SetProjectError(projectError);
 				this.showMessage("530 PASV Error!.");
 				ProjectData.ClearProjectError();
 			}
