@@ -331,7 +331,7 @@ namespace MoreDNC
 
         private void MsComm_Load(object sender, System.EventArgs e)
         {
-            SetThisTest();
+            SetThisText();
             GetPoint();
             this.BringToFront();
         }
@@ -381,7 +381,7 @@ namespace MoreDNC
         }//CLOSE FUNCTION
 
         //標題：站名及連接埠設定
-        public void SetThisTest()
+        public void SetThisText()
         {
             try
             {
@@ -567,7 +567,7 @@ namespace MoreDNC
                 settingsForm.DncName = DncName;
                 settingsForm.ShowDialog();
                 settingsForm.Dispose();
-                this.SetThisTest();
+                this.SetThisText();
             }
             catch (Exception ex)
             {

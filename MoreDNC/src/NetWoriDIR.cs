@@ -527,7 +527,7 @@ namespace MoreDNC
 
         private void NetWoriDIR_Load(object sender, System.EventArgs e)
         {
-            SetThisTest();
+            SetThisText();
             GetPoint();
             DirRester();
             this.BringToFront();
@@ -1663,7 +1663,7 @@ namespace MoreDNC
             }
         }
 
-        public void SetThisTest()
+        public void SetThisText()
         {
             try
             {
@@ -1824,7 +1824,7 @@ namespace MoreDNC
                 settingsForm.ShowDialog();
                 DncName = settingsForm.DncName;
                 settingsForm.Dispose();
-                this.SetThisTest();
+                this.SetThisText();
                 static_LanGroup.frmMain.MarkList();
                 //重開顯示視窗
                 ChageComNetWork();
